@@ -1,0 +1,7 @@
+namespace D365Library.Managers
+{
+    public interface IToolsManager
+    {
+        string RunStoredProcedureReturnStr(string dataAreaId, string strExce);
+    }
+}

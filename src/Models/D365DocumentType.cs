@@ -1,0 +1,8 @@
+namespace D365Library.Models
+{
+    public enum D365DocumentType
+    {
+        File,
+        Image
+    }
+}

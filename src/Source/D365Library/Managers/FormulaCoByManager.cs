@@ -1,0 +1,93 @@
+using D365Library.Managers;
+using System;
+using System.Linq;
+using System.Text;
+
+namespace D365Library.Managers
+{
+    internal class FormulaCoByManager : IFormulaCobyManager
+    {
+        private readonly Prinovio2D365ServiceManager prinoVio2D365Service;
+
+        public FormulaCoByManager(Prinovio2D365ServiceManager prinoVio2D365Service)
+        {
+            this.prinoVio2D365Service = prinoVio2D365Service;
+        }
+
+        private static string EscapeSql(string value)
+        {
+            return value?.Replace("'", "''");
+        }
+
+        public bool CanCombine(string dataAreaId, string[] itemIds, out string message)
+        {
+            if (itemIds == null || !itemIds.Any())
+                throw new ArgumentNullException(nameof(itemIds));
+
+            message = null;
+            var resultCheckFormula = this.prinoVio2D365Service.Query<D365.Models.Prinovio2D365Bom2>(@"  SELECT	BOMVersion.ITEMID [MainItemId], PMFFORMULACOBY.ITEMID
+                                                FROM	PMFFORMULACOBY	INNER JOIN BOMVERSION ON PMFFORMULACOBY.DATAAREAID = BOMVERSION.DATAAREAID AND PMFFORMULACOBY.BOMVERSIONREFRECID = BOMVERSION.RECID
+                                                WHERE	PMFFORMULACOBY.DATAAREAID = '" + EscapeSql(dataAreaId) + @"' 
+                                                AND PMFFORMULACOBY.ITEMID IN (" + string.Join(",", itemIds.Select(s => "'" + EscapeSql(s) + "'")) +
+                                                @")
+                                                AND BOMVERSION.ACTIVE = 1 AND BOMVERSION.APPROVED = 1");
+
+            if (resultCheckFormula.Count != itemIds.Length)
+            {
+                StringBuilder stringBuilder = new StringBuilder();
+                stringBuilder.AppendLine("ไม่สามารถรวมงานได้ตรวจสอบข้อความด้านล่าง");
+                stringBuilder.AppendLine("ไม่พบ Formula Co-Product สำหรับ Item ต่อไปนี้");
+                foreach (var item in itemIds.Except(resultCheckFormula.Select(s => s.ITEMID)))
+                {
+                    stringBuilder.AppendLine(item);
+                }
+                message = stringBuilder.ToString();
+                return false;
+            }
+
+            var countMainItemId = resultCheckFormula.GroupBy(b => b.MainItemId).ToList();
+
+            if (countMainItemId.Count > 1)
+            {
+                StringBuilder stringBuilder = new StringBuilder();
+                stringBuilder.AppendLine("ไม่สามารถรวมงานได้ตรวจสอบข้อความด้านล่าง");
+                stringBuilder.AppendLine("พบงานมากกว่า 1 กลุ่ม");
+
+                foreach (var g in countMainItemId)
+                {
+                    stringBuilder.AppendLine("+" + g.Key);
+                    foreach (var i in g)
+                    {
+                        stringBuilder.AppendLine("|-" + i.ITEMID);
+                    }
+                    stringBuilder.AppendLine("+----");
+                }
+
+                message = stringBuilder.ToString();
+
+            }
+            else if (countMainItemId.Count == 0)
+            {
+                message = "ไม่สามารถรวมงานได้ ไม่พบ Formula Co-Product";
+            }
+
+            return countMainItemId.Count == 1;
+        }
+
+        public string FindMainItem(string dataAreaId, string itemId)
+        {
+            var resultCheckFormula = this.prinoVio2D365Service.Query<D365.Models.Prinovio2D365Bom2>(@"  SELECT	BOMVersion.ITEMID
+                                                FROM	PMFFORMULACOBY	INNER JOIN BOMVERSION ON PMFFORMULACOBY.DATAAREAID = BOMVERSION.DATAAREAID AND PMFFORMULACOBY.BOMVERSIONREFRECID = BOMVERSION.RECID
+                                                WHERE	PMFFORMULACOBY.DATAAREAID = '" + EscapeSql(dataAreaId) + @"' 
+                                                AND PMFFORMULACOBY.ITEMID = '" + EscapeSql(itemId) + @"'
+                                                AND BOMVERSION.ACTIVE = 1 AND BOMVERSION.APPROVED = 1");
+            return resultCheckFormula.FirstOrDefault()?.ITEMID;
+
+        }
+
+        public void UpdateProdCoBy(string dataAreaId, string prodId, string[] itemId, int[] qty)
+        {
+            this.prinoVio2D365Service.UpdateProdCoBy(dataAreaId, prodId, itemId, qty);
+        }
+    }
+}

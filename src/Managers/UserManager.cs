@@ -51,7 +51,7 @@ namespace D365Library.Managers
 				DataareaId = dataAreaId,
 				List_Empeo = new[] { new Vallemex_clsListEmpeo { Id = userId, EndDate = dateEffective } }
 			})
-			.ToString();
+			.result;
 		}
 
 		public string ImportDepartmentExpense(D365DepartmentExpense exp)

@@ -86,6 +86,7 @@ namespace D365Library.Managers
                     reportServer = "ssrs.erp.example";
                     break;
             }
+            reportServer = this.clientConfiguration.ReportServer ?? reportServer;
 
             var axUserContext = await GetCurrentUserContextAsync(dataAreaId, "admin");
             var axReportContext = await GetAxReportContextAsync(dataAreaId);
@@ -111,7 +112,7 @@ namespace D365Library.Managers
                 reportName = reportName.Substring(ReportCenterReportPrefix.Length);
             }
 
-            return GetReport(reportServer, ReportCenterReportPrefix + reportName, parameterSet, format, this.clientConfiguration.UserName, this.clientConfiguration.Password, false);
+            return GetReport(this.clientConfiguration.ReportServer ?? reportServer, ReportCenterReportPrefix + reportName, parameterSet, format, this.clientConfiguration.UserName, this.clientConfiguration.Password, false);
         }
 
         public async Task<string> GetUserIdbyUserNameAsync(string dataAreaId, string userName)

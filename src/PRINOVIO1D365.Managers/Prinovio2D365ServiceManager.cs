@@ -619,11 +619,6 @@ namespace D365Library.Managers
             }).result;
         }
 
-        private static string SqlLiteral(string value)
-        {
-            return value?.Replace("'", "''");
-        }
-
         public SaleslineDimension GetSaleslineDimension(string dataAreaId, string salesId, string itemId, string attribute = "Department")
         {
             return Query<SaleslineDimension>($@"select SL.SalesId,SL.ItemId,SL.DEFAULTDIMENSION,DAVSI.DISPLAYVALUE 

@@ -30,6 +30,8 @@ namespace D365Library
             , ClientConfiguration configuration)
         {
             AddD365LibraryServicesCore(services, configuration, null);
+
+            services.AddScoped<IReportManager, ReportManager>();
         }
 
         private static void AddD365LibraryServicesCore(
@@ -39,6 +41,7 @@ namespace D365Library
         {
 
             services.AddSingleton(configuration);
+            services.AddAutoMapper(cfg => cfg.AddProfile<Models.AutoMapperProfile>());
             services.AddDefaultD365Tracking(configuration, environment);
             services.TryAddSingleton(new CreateSalesOrderOptions());
             services.TryAddScoped<ID365ServiceOperationTransport, D365ServiceOperationSoapTransport>();

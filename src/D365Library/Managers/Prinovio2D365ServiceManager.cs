@@ -335,7 +335,7 @@ namespace D365Library.Managers
                 Send = serviceOperationTransport.UpdateCustomer,
                 GetResponseMessage = response => D365ServiceResponseReader.GetRawMessage(response?.result, response?.Infolog),
                 ClearResult = data => data.Result = null,
-                ReadResponse = (response, data) => D365ServiceResponseReader.Read(response != null, response?.result, response?.Infolog, data, resultRequired: true, customerAccountRequired: false),
+                ReadResponse = (response, data) => D365ServiceResponseReader.Read(response != null, response?.result, response?.Infolog, data, allowAcknowledgement: true, allowMultipleIds: false),
                 GetResultReference = data => custAccount
             };
 
@@ -383,7 +383,7 @@ namespace D365Library.Managers
 
                     return serviceOperationTransport.CreateCustomerAsync(serviceRequest);
                 },
-                ReadResponse = (response, data) => D365ServiceResponseReader.Read(response != null, response?.result, response?.Infolog, data, resultRequired: false, customerAccountRequired: true),
+                ReadResponse = (response, data) => D365ServiceResponseReader.Read(response != null, response?.result, response?.Infolog, data, allowAcknowledgement: false, allowMultipleIds: true),
                 GetResultReference = data => data.Result
             };
 
@@ -446,7 +446,7 @@ namespace D365Library.Managers
                 Send = serviceOperationTransport.PostInvoice,
                 GetResponseMessage = response => D365ServiceResponseReader.GetRawMessage(response?.result, response?.Infolog),
                 ClearResult = data => data.Result = null,
-                ReadResponse = (response, data) => D365ServiceResponseReader.Read(response != null, response?.result, response?.Infolog, data, resultRequired: false, customerAccountRequired: false),
+                ReadResponse = (response, data) => D365ServiceResponseReader.Read(response != null, response?.result, response?.Infolog, data, allowAcknowledgement: false, allowMultipleIds: false),
                 GetResultReference = data => data.Result
             };
 

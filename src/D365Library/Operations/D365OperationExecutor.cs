@@ -5,10 +5,10 @@ public D365OperationExecutor(ID365OperationErrorStore store, ID365OperationTrack
     this.store = store ?? throw new ArgumentNullException(nameof(store)); this.tracker = tracker; this.retryPolicies = retryPolicies; this.errorRules = errorRules;
 }
 
-public ApiResponse<TData> Execute<TRequest, TResponse, TData>(D365OperationDefinition<TRequest, TResponse, TData> operation, TRequest request, D365OperationOptions<TRequest, TData> options, string company, string user) where TData : D365OperationData, new()
+public ApiResponse<TData> Execute<TRequest, TResponse, TData>(D365OperationDefinition<TRequest, TResponse, TData> operation, TRequest request, D365OperationOptions<TRequest, TData> options, string company, string user = "") where TData : D365OperationData, new()
 => Task.Run(() => ExecuteAsync(operation, request, options, company, user)).GetAwaiter().GetResult();
 
-public async Task<ApiResponse<TData>> ExecuteAsync<TRequest, TResponse, TData>(D365OperationDefinition<TRequest, TResponse, TData> operation, TRequest request, D365OperationOptions<TRequest, TData> options, string company, string user) where TData : D365OperationData, new()
+public async Task<ApiResponse<TData>> ExecuteAsync<TRequest, TResponse, TData>(D365OperationDefinition<TRequest, TResponse, TData> operation, TRequest request, D365OperationOptions<TRequest, TData> options, string company, string user = "") where TData : D365OperationData, new()
 {
     var result = new ApiResponse<TData> { Success = false, Data = new TData { Operation = operation.Name, CorrelationId = Guid.NewGuid() } }; bool reconciled = false; Record(D365OperationEventKind.Started);
     var validationError = operation.Validate(request) ?? options.Validate(retryPolicies != null);

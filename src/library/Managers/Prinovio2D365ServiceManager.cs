@@ -455,7 +455,7 @@ namespace D365Library.Managers
             return result.result;
         }
 
-        public string GetExternalItemIdTNB(string dataAreaId, string cusAccount, string itemId)
+        public string GetExternalItemIdRENVINIA(string dataAreaId, string cusAccount, string itemId)
         {
             var result = this.Client.GetExternalItemIdTNB(new GetExternalItemIdTNB()
             {
@@ -526,7 +526,7 @@ namespace D365Library.Managers
             return result.result;
         }
 
-        public PRINOVIO2D365_AxGetInvoiceAndItem[] AxPackingCalculatePickingTNC(string dataAreaId, string inv)
+        public PRINOVIO2D365_AxGetInvoiceAndItem[] AxPackingCalculatePickingELNOLOR(string dataAreaId, string inv)
         {
             var result = this.Client.AxPackingCalculatePickingTNC(new AxPackingCalculatePickingTNC()
             {
@@ -559,7 +559,7 @@ namespace D365Library.Managers
             return result.result;
         }
 
-        public PRINOVIO2D365_AxGetInvoiceAndItem[] CIMB_BatchTransports(string dataAreaId, string tr)
+        public PRINOVIO2D365_AxGetInvoiceAndItem[] CALDANO_BatchTransports(string dataAreaId, string tr)
         {
             var result = this.Client.CIMB_BatchTransports(new CIMB_BatchTransports()
             {
@@ -570,7 +570,7 @@ namespace D365Library.Managers
             return result.result;
         }
 
-        public PRINOVIO2D365_AxGetInvoiceAndItem[] CIMB_BatchTransportsPicking(string dataAreaId, string tr)
+        public PRINOVIO2D365_AxGetInvoiceAndItem[] CALDANO_BatchTransportsPicking(string dataAreaId, string tr)
         {
             var result = this.Client.CIMB_BatchTransportsPicking(new CIMB_BatchTransportsPicking()
             {

@@ -1,5 +1,4 @@
 using AutoMapper;
-using D365Library.Connectors;
 using D365Library.Models.Datawarehouse.Interfaces;
 using System.Linq;
 

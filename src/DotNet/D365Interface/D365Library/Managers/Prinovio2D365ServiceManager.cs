@@ -1,6 +1,5 @@
 namespace D365Library.Managers
 {
-    using Common.Utilities;
     using D365.Soap.PRINOVIO2D365ServiceGroup;
     using D365Library.Models;
     using Newtonsoft.Json;
@@ -209,7 +208,7 @@ namespace D365Library.Managers
             return response.result;
         }
 
-        public string CheckEInvoiceIdPaymModeTTEC(string dataAreaId, string invoiceId)
+        public string CheckEInvoiceIdPaymModeZENLAVO(string dataAreaId, string invoiceId)
         {
             var request = new CheckEInvoiceIdPaymModeTTEC
             {
@@ -318,7 +317,7 @@ namespace D365Library.Managers
             return response.result;
         }
 
-        public PRINOVIO2D365_AxGetInvoiceAndItem[] SCB_BatchTransportsPicking(string dataAreaId, string tr)
+        public PRINOVIO2D365_AxGetInvoiceAndItem[] LORVIRA_BatchTransportsPicking(string dataAreaId, string tr)
         {
             var request = new SCB_BatchTransportsPicking
             {
@@ -330,7 +329,7 @@ namespace D365Library.Managers
             return response.result;
         }
 
-        public PRINOVIO2D365_AxGetInvoiceAndItem[] TNB_BatchTransportsPacking(string dataAreaId, string tr)
+        public PRINOVIO2D365_AxGetInvoiceAndItem[] RENVINIA_BatchTransportsPacking(string dataAreaId, string tr)
         {
             var request = new TNB_BatchTransportsPacking
             {
@@ -503,7 +502,7 @@ namespace D365Library.Managers
             return response.result;
         }
 
-        public PRINOVIO2D365_AxGetInvoiceAndItem[] SCB_NoPriceTransports(string dataAreaId, string tr)
+        public PRINOVIO2D365_AxGetInvoiceAndItem[] LORVIRA_NoPriceTransports(string dataAreaId, string tr)
         {
             var request = new SCB_NoPriceTransports
             {
@@ -688,7 +687,7 @@ namespace D365Library.Managers
             return response.result;
         }
 
-        public PRINOVIO2D365_AxGetInvoiceAndItem[] TNB_BatchTransportsPicking(string dataAreaId, string tr)
+        public PRINOVIO2D365_AxGetInvoiceAndItem[] RENVINIA_BatchTransportsPicking(string dataAreaId, string tr)
         {
             var request = new TNB_BatchTransportsPicking
             {
@@ -751,7 +750,7 @@ namespace D365Library.Managers
             return response.result;
         }
 
-        public PRINOVIO2D365_InvoiceInfoFromPONo[] GetInvoiceInfoFromPONoTNC(string dataAreaId, string poNo)
+        public PRINOVIO2D365_InvoiceInfoFromPONo[] GetInvoiceInfoFromPONoELNOLOR(string dataAreaId, string poNo)
         {
             var request = new GetInvoiceInfoFromPONoTNC
             {

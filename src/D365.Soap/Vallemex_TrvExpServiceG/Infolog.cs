@@ -2,27 +2,17 @@ using System.Runtime.Serialization;
 
 namespace D365.Soap.Vallemex_TrvExpServiceG
 {
-    /// <summary>
-    /// D365's Infolog: the messages an operation logged, sent back in a SOAP header.
-    /// </summary>
-    [DataContract(Namespace = "http://schemas.microsoft.com/dynamics/2010/01/datacontracts")]
-    public class Infolog
+    [DataContract(Namespace = InfologNamespace.Value)]
+    public class Infolog : Infolog<InfologEntry>
     {
-        [DataMember]
-        public InfologEntry[] Entries { get; set; }
     }
 
-    [DataContract(Namespace = "http://schemas.microsoft.com/dynamics/2010/01/datacontracts")]
-    public class InfologEntry
+    [DataContract(Namespace = InfologNamespace.Value)]
+    public class InfologEntry : InfologEntry<InfologType>
     {
-        [DataMember]
-        public string Message { get; set; }
-
-        [DataMember]
-        public InfologType Type { get; set; }
     }
 
-    [DataContract(Namespace = "http://schemas.microsoft.com/dynamics/2010/01/datacontracts")]
+    [DataContract(Namespace = InfologNamespace.Value)]
     public enum InfologType
     {
         [EnumMember]

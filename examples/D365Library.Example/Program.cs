@@ -24,7 +24,11 @@ services.AddScoped<ID365ErrorRuleProvider, SqlServerD365ErrorRuleProvider>();
 services.AddD365LibraryServices("Local");
 
 using var provider = services.BuildServiceProvider();
-provider.GetRequiredService<IDbContextFactory<D365TrackingDbContext>>().CreateDbContext().Database.EnsureCreated();
+var trackingDatabase = provider.GetRequiredService<IDbContextFactory<D365TrackingDbContext>>();
+using (var db = trackingDatabase.CreateDbContext())
+{
+    db.Database.EnsureCreated();
+}
 using var scope = provider.CreateScope();
 var d365 = scope.ServiceProvider.GetRequiredService<IPrinovio2D365ServiceManager>();
 
@@ -42,8 +46,8 @@ var pdf = await scope.ServiceProvider.GetRequiredService<IReportManager>().GetAR
 File.WriteAllBytes("ar-bill.pdf", pdf);
 Console.WriteLine($"AR bill report: ar-bill.pdf ({pdf.Length} bytes)");
 
-using var db = provider.GetRequiredService<IDbContextFactory<D365TrackingDbContext>>().CreateDbContext();
-foreach (var operation in db.Operations.OrderBy(x => x.StartedAtUtc))
+using var tracked = trackingDatabase.CreateDbContext();
+foreach (var operation in tracked.Operations.OrderBy(x => x.StartedAtUtc))
 {
     Console.WriteLine($"Tracked: {operation.Operation} {operation.Status} attempts={operation.Attempts} result={operation.ResultReference}");
 }

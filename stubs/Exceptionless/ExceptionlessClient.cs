@@ -17,16 +17,14 @@ namespace Exceptionless
     public class EventBuilder
     {
         private readonly List<object> objects = new List<object>();
+        private readonly string message;
+        private readonly LogLevel level;
 
         internal EventBuilder(string message, LogLevel level)
         {
-            Message = message;
-            Level = level;
+            this.message = message;
+            this.level = level;
         }
-
-        public string Message { get; }
-
-        public LogLevel Level { get; }
 
         public EventBuilder AddObject(object data)
         {
@@ -36,7 +34,7 @@ namespace Exceptionless
 
         public void Submit()
         {
-            Trace.WriteLine(JsonConvert.SerializeObject(new { Message, Level = Level.ToString(), Data = objects }), "Exceptionless");
+            Trace.WriteLine(JsonConvert.SerializeObject(new { Message = message, Level = level.ToString(), Data = objects }), "Exceptionless");
         }
     }
 }

@@ -825,7 +825,7 @@ namespace D365Library.Managers
                                 ,CUSTINVOICEJOUR.DATAAREAID
                         FROM CUSTINVOICEJOUR
                         WHERE CUSTINVOICEJOUR.DATAAREAID = '" + SqlLiteral(dataAreaId) + @"'"
-                        + InvoiceDateCondition("CUSTINVOICEJOUR", dateStart, dateEnd, dateCreateStart, dateCreateEnd) + @"
+                        + InvoiceDateCondition(dateStart, dateEnd, dateCreateStart, dateCreateEnd) + @"
                         ORDER BY CUSTINVOICEJOUR.INVOICEDATE, CUSTINVOICEJOUR.INVOICEID";
 
             return JArray.FromObject(this.Query<JObject>(sql));
@@ -1080,7 +1080,7 @@ namespace D365Library.Managers
         public List<TaxInvoice> GetTaxInvoices(string dataAreaId, DateTime dateStart, DateTime dateEnd, DateTime? dateCreateStart = null, DateTime? dateCreateEnd = null)
         {
             var invoiceCondition = @"CUSTINVOICEJOUR.DATAAREAID = '" + SqlLiteral(dataAreaId) + @"'"
-                + InvoiceDateCondition("CUSTINVOICEJOUR", dateStart, dateEnd, dateCreateStart, dateCreateEnd);
+                + InvoiceDateCondition(dateStart, dateEnd, dateCreateStart, dateCreateEnd);
 
             var sql = @"SELECT CUSTINVOICEJOUR.INVOICEACCOUNT
                                 ,CUSTINVOICEJOUR.INVOICEID
@@ -1175,20 +1175,20 @@ namespace D365Library.Managers
         /// The invoice date range (and the optional creation date range) of a query on CUSTINVOICEJOUR, as "AND ..." conditions;
         /// each end date is included (compared as less than the next day).
         /// </summary>
-        private static string InvoiceDateCondition(string table, DateTime dateStart, DateTime dateEnd, DateTime? dateCreateStart, DateTime? dateCreateEnd)
+        private static string InvoiceDateCondition(DateTime dateStart, DateTime dateEnd, DateTime? dateCreateStart, DateTime? dateCreateEnd)
         {
             var condition = @"
-                        AND " + table + ".INVOICEDATE >= '" + SqlDate(dateStart) + @"'
-                        AND " + table + ".INVOICEDATE < '" + SqlDate(dateEnd.AddDays(1)) + "'";
+                        AND CUSTINVOICEJOUR.INVOICEDATE >= '" + SqlDate(dateStart) + @"'
+                        AND CUSTINVOICEJOUR.INVOICEDATE < '" + SqlDate(dateEnd.AddDays(1)) + "'";
             if (dateCreateStart.HasValue)
             {
                 condition += @"
-                        AND " + table + ".CREATEDDATETIME >= '" + SqlDate(dateCreateStart.Value) + "'";
+                        AND CUSTINVOICEJOUR.CREATEDDATETIME >= '" + SqlDate(dateCreateStart.Value) + "'";
             }
             if (dateCreateEnd.HasValue)
             {
                 condition += @"
-                        AND " + table + ".CREATEDDATETIME < '" + SqlDate(dateCreateEnd.Value.AddDays(1)) + "'";
+                        AND CUSTINVOICEJOUR.CREATEDDATETIME < '" + SqlDate(dateCreateEnd.Value.AddDays(1)) + "'";
             }
             return condition;
         }

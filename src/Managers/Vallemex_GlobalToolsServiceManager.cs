@@ -86,7 +86,6 @@ namespace D365Library.Managers
                     reportServer = "ssrs.erp.example";
                     break;
             }
-            reportServer = this.clientConfiguration.ReportServer ?? reportServer;
 
             var axUserContext = await GetCurrentUserContextAsync(dataAreaId, "admin");
             var axReportContext = await GetAxReportContextAsync(dataAreaId);
@@ -112,7 +111,7 @@ namespace D365Library.Managers
                 reportName = reportName.Substring(ReportCenterReportPrefix.Length);
             }
 
-            return GetReport(this.clientConfiguration.ReportServer ?? reportServer, ReportCenterReportPrefix + reportName, parameterSet, format, this.clientConfiguration.UserName, this.clientConfiguration.Password, false);
+            return GetReport(reportServer, ReportCenterReportPrefix + reportName, parameterSet, format, this.clientConfiguration.UserName, this.clientConfiguration.Password, false);
         }
 
         public async Task<string> GetUserIdbyUserNameAsync(string dataAreaId, string userName)
@@ -140,7 +139,7 @@ namespace D365Library.Managers
             }
 
 
-            var uri = new Uri($"http{(https ? "s" : string.Empty)}://{reportServer}/ReportServer/reportexecution2005.asmx", UriKind.Absolute);
+            var uri = new Uri($"http{(https ? "s" : string.Empty)}://{this.clientConfiguration.ReportServer ?? reportServer}/ReportServer/reportexecution2005.asmx", UriKind.Absolute);
             var endpointAddress = new EndpointAddress(uri);
             var soapBinding = SoapHelper.CreateSoapBinding(https) as BasicHttpBinding;
             var reportExecService = new ReportExecutionServiceSoapClient(soapBinding, endpointAddress);

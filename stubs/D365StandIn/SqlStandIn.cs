@@ -16,11 +16,6 @@ public sealed partial class D365StandInServer
     {
         (new Regex(@"(?:(?<!\w)N)?('(?:[^']|'')*')"), "$1"),            // N'...' -> '...'
         (new Regex(@"\bISNULL\s*\(", IC), "IFNULL("),
-        (new Regex(@"\bLEN\s*\(", IC), "LENGTH("),
-        (new Regex(@"\bGETDATE\s*\(\s*\)", IC), "datetime('now')"),
-        (new Regex(@"\s*WITH\s*\(\s*NOLOCK\s*\)", IC), ""),
-        (new Regex(@"\bCONVERT\s*\(\s*DATE\s*,\s*(" + Expr + @")\s*\)", IC), "date($1)"),
-        (new Regex(@"\bCAST\s*\(\s*(" + Expr + @")\s+AS\s+DATE\s*\)", IC), "date($1)"),
     };
     static readonly Regex FormatRule = new(@"\bFORMAT\s*\(\s*(" + Expr + @")\s*,\s*'([^']*)'\s*\)", IC);
     static readonly Regex TopRule = new(@"\bSELECT\s+(DISTINCT\s+)?TOP\s*\(?\s*(\d+)\s*\)?", IC);

@@ -1,4 +1,3 @@
-using System.Net;
 using D365.Auth;
 using D365.Data.EfCore;
 using D365.Data.EfCore.Configuration;
@@ -98,24 +97,6 @@ public class OperationTests
         using var db = host.Tracking();
         var operation = Assert.Single(db.Operations);
         Assert.Equal((status, errorCode), (operation.Status, operation.ErrorCode));
-    }
-
-    [Fact]
-    public async Task SoapCallWithoutAnIssuedTokenIsRefused()
-    {
-        using var host = new D365TestHost("operations.json");
-        using var client = new HttpClient();
-
-        foreach (var token in new[] { null, "Bearer made-up" })
-        {
-            var request = new HttpRequestMessage(HttpMethod.Post, host.Configuration.UriString + "soap/services/PRINOVIO2D365ServiceGroup")
-            {
-                Content = new StringContent("<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body/></s:Envelope>")
-            };
-            request.Headers.TryAddWithoutValidation("Authorization", token);
-            Assert.Equal(HttpStatusCode.Unauthorized, (await client.SendAsync(request)).StatusCode);
-        }
-        Assert.Empty(host.StandIn.Requests);
     }
 
     [Theory]

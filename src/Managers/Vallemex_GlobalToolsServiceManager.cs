@@ -158,26 +158,34 @@ namespace D365Library.Managers
             TrustedUserHeader tHeader = null;
             var loggedIn = false;
 
-            var loadReportResponse = await reportExecService.LoadReportAsync(tHeader, reportName, null);
-            var eHeader = loadReportResponse.ExecutionHeader;
-
-            var parameterSets = parameterSet.Select(s => new ParameterValue()
+            try
             {
-                Name = s.Key,
-                Value = s.Value
-            }).ToArray();
+                var loadReportResponse = await reportExecService.LoadReportAsync(tHeader, reportName, null);
+                var eHeader = loadReportResponse.ExecutionHeader;
 
-            await reportExecService.SetExecutionParametersAsync(eHeader, tHeader, parameterSets, "en-us");
+                var parameterSets = parameterSet.Select(s => new ParameterValue()
+                {
+                    Name = s.Key,
+                    Value = s.Value
+                }).ToArray();
 
-            var res = await reportExecService.RenderAsync(new RenderRequest(eHeader, tHeader, format, devInfo));
+                await reportExecService.SetExecutionParametersAsync(eHeader, tHeader, parameterSets, "en-us");
 
-            if (loggedIn)
-            {
-                await reportExecService.LogoffAsync();
+                var res = await reportExecService.RenderAsync(new RenderRequest(eHeader, tHeader, format, devInfo));
+
+                if (loggedIn)
+                {
+                    await reportExecService.LogoffAsync();
+                }
+
+                await reportExecService.CloseAsync();
+                return res.Result;
             }
-
-            await reportExecService.CloseAsync();
-            return res.Result;
+            catch
+            {
+                reportExecService.Abort();
+                throw;
+            }
 
         }
     }

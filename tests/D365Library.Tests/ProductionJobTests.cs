@@ -58,6 +58,8 @@ public class ProductionJobTests
 
         Assert.Equal(470m, Assert.Single(manager.ReportMachines_getListProd("usmf", "'P-100','P-101'", "'CUT-01'")).QTYGOOD);
         Assert.Equal(new[] { "P-100", "P-101" }, manager.GenReport_listProd("usmf", "'P-100','P-101'").Select(x => x.PRODID).Order());
+        Assert.Equal(new[] { "Xerox-2800" }, manager.ReportMachines_MACPrint("usmf", "P-100, P-101", "Xerox-2800"));
+        Assert.Null(manager.CheckResult("SO-9", "FG-MAIN", "usmf"));
         var dim = Assert.Single(manager.GetDefaultInventDim("usmf", "FG-MAIN"));
         Assert.Equal(("DIM-2", "WH-02"), (dim.INVENTDIMID, dim.INVENTLOCATIONID));
         Assert.Equal("D-PRINT", manager.GetSaleslineDimension("usmf", "SO-1", "FG-MAIN").DisplayValue);
@@ -85,6 +87,7 @@ public class ProductionJobTests
     [InlineData("CO-A,CO-N", false, "ต่อไปนี้\nCO-N\n")]
     [InlineData("CO-A,CO-X", false, "+FG-OTHER\n|-CO-X\n")]
     [InlineData("CO-A,CO-B", true, null)]
+    [InlineData("CO-A,CO-A", true, null)]
     public void CanCombineOnlyItemsOfOneActiveFormula(string items, bool expected, string inMessage)
     {
         using var host = new D365TestHost("production.json");

@@ -296,10 +296,10 @@ namespace D365Library.Managers
                                             InventTrans.PackingSlipId as PackingSlip,
                                             isnull(CUSTINVOICEJOUR.INVOICEAMOUNT,0) as InvoiceAmount
                                             from InventTrans
-                                            join SALESTABLE on SalesTable.SALESID = InventTrans.ReferenceId
-                                            left join CustPackingSlipJour on CustPackingSlipJour.PACKINGSLIPID = InventTrans.PackingSlipId
-                                            left JOIN BPC_ARReceiptLines ON InventTrans.InvoiceId = BPC_ARReceiptLines.INVOICENO and InventTrans.InvoiceId <> ''
-                                            left join CUSTINVOICEJOUR on CUSTINVOICEJOUR.invoiceid = InventTrans.InvoiceId and InventTrans.InvoiceId <> ''
+                                            join SALESTABLE on SalesTable.SALESID = InventTrans.ReferenceId and SALESTABLE.DATAAREAID = InventTrans.DATAAREAID
+                                            left join CustPackingSlipJour on CustPackingSlipJour.PACKINGSLIPID = InventTrans.PackingSlipId and CustPackingSlipJour.DATAAREAID = InventTrans.DATAAREAID
+                                            left JOIN BPC_ARReceiptLines ON InventTrans.InvoiceId = BPC_ARReceiptLines.INVOICENO and InventTrans.InvoiceId <> '' and BPC_ARReceiptLines.DATAAREAID = InventTrans.DATAAREAID
+                                            left join CUSTINVOICEJOUR on CUSTINVOICEJOUR.invoiceid = InventTrans.InvoiceId and InventTrans.InvoiceId <> '' and CUSTINVOICEJOUR.DATAAREAID = InventTrans.DATAAREAID
                                             where InventTrans.ReferenceId = '" + SqlLiteral(salesId) + @"'
                                             and InventTrans.DATAAREAID = '" + SqlLiteral(dataAreaId) + @"'
                                             and (CustPackingSlipJour.InternalPackingSlipId like ('%.1%') or CustPackingSlipJour.PACKINGSLIPID IS NULL)

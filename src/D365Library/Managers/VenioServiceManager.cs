@@ -53,7 +53,7 @@ namespace D365Library.Managers
             });
             var response = new D365Response<string>(res.result)
             {
-                IsSuccess = res.Infolog != null ? res.Infolog?.Entries?.Any(a => a.Type == InfologType.Error) == false : true,
+                IsSuccess = res.Infolog != null ? res.Infolog?.Entries?.Any(a => a.Type == InfologType.Error) != true : true,
                 Logs = res.Infolog?.Entries?.Select(s => s.Message).ToArray()
             };
             return response;
@@ -84,7 +84,7 @@ namespace D365Library.Managers
             var res = await Client.SubmitTrvExpenseAsync(req);
             var response = new D365Response<string>(res.result)
             {
-                IsSuccess = res.Infolog != null ? res.Infolog?.Entries?.Any(a => a.Type == InfologType.Error) == false : true,
+                IsSuccess = res.Infolog != null ? res.Infolog?.Entries?.Any(a => a.Type == InfologType.Error) != true : true,
                 Logs = res.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
             };
             return response;
@@ -112,7 +112,7 @@ namespace D365Library.Managers
             var res = await Client.TrvExpAttachFileAsync(req);
             var response = new D365Response<string>(res.result)
             {
-                IsSuccess = res.Infolog != null ? res.Infolog?.Entries?.Any(a => a.Type == InfologType.Error) == false : true,
+                IsSuccess = res.Infolog != null ? res.Infolog?.Entries?.Any(a => a.Type == InfologType.Error) != true : true,
                 Logs = res.Infolog?.Entries?.Select(s => s.Message).ToArray()
             };
             return response;
@@ -134,7 +134,7 @@ namespace D365Library.Managers
             var res = Client.TrvExpAttachFile(req);
             var response = new D365Response<string>(res.result)
             {
-                IsSuccess = res.Infolog != null ? res.Infolog?.Entries?.Any(a => a.Type == InfologType.Error) == false : true,
+                IsSuccess = res.Infolog != null ? res.Infolog?.Entries?.Any(a => a.Type == InfologType.Error) != true : true,
                 Logs = res.Infolog?.Entries?.Select(s => s.Message).ToArray()
             };
             return response;

@@ -14,6 +14,13 @@ namespace D365Library.Managers
     {
         private static string EscapeSqlLiteral(string value) => value?.Replace("'", "''");
 
+        // Callers hand the list as SQL literals ('P-100','P-101'); each value is unquoted and quoted again, escaped.
+        private static string SqlInList(string values)
+        {
+            return string.Join(",", values.Split(',').Select(value => value.Trim()).Select(value =>
+                "'" + EscapeSqlLiteral(value.Length > 1 && value[0] == '\'' && value[^1] == '\'' ? value[1..^1].Replace("''", "'") : value) + "'"));
+        }
+
         public JArray GetBomWithPrice(string dataAreaId, string itemId, string customerCode, bool excludeNoPrice = false)
         {
             var queryCommand = $@"SELECT BOM.BOMID
@@ -334,46 +341,46 @@ namespace D365Library.Managers
         public string[] ReportMachines_MACPrint(string dataAreaId, string jobOrder, string mach)
         {
             var result = this.Query<PRINOVIO2D365_ProdJournalRoute>(
-                $"SELECT WrkCtrId FROM ProdJournalRoute WHERE ProdId IN ({jobOrder}) AND WrkCtrId IN ({mach})  AND DataAreaId = '{EscapeSqlLiteral(dataAreaId)}' GROUP BY WrkCtrId");
+                $"SELECT WrkCtrId FROM ProdJournalRoute WHERE ProdId IN ({SqlInList(jobOrder)}) AND WrkCtrId IN ({SqlInList(mach)})  AND DataAreaId = '{EscapeSqlLiteral(dataAreaId)}' GROUP BY WrkCtrId");
 
             return result.Select(s => s.WRKCTRID).ToArray();
         }
         public PRINOVIO2D365_ProdJournalRoute[] ReportMachines_getListProd(string dataAreaId, string jobOrder, string mach)
         {
-            var result = this.Query<PRINOVIO2D365_ProdJournalRoute>(@$"SELECT WrkCtrId,QtyGood FROM ProdJournalRoute WHERE ProdId IN ({jobOrder}) AND WrkCtrId IN ({mach}) AND DataAreaId = '{EscapeSqlLiteral(dataAreaId)}'");
+            var result = this.Query<PRINOVIO2D365_ProdJournalRoute>(@$"SELECT WrkCtrId,QtyGood FROM ProdJournalRoute WHERE ProdId IN ({SqlInList(jobOrder)}) AND WrkCtrId IN ({SqlInList(mach)}) AND DataAreaId = '{EscapeSqlLiteral(dataAreaId)}'");
             return result.ToArray();
         }
         public PRINOVIO2D365_ProdJournalRoute[] ReportMachines_getCountListProd(string dataAreaId, string jobOrder, string mach)
         {
-            var result = this.Query<PRINOVIO2D365_ProdJournalRoute>(@$"SELECT ProdId,WrkCtrId FROM ProdJournalRoute WHERE  ProdId IN ({jobOrder}) AND WrkCtrId = '{EscapeSqlLiteral(mach)}' AND DataAreaId = '{EscapeSqlLiteral(dataAreaId)}'");
+            var result = this.Query<PRINOVIO2D365_ProdJournalRoute>(@$"SELECT ProdId,WrkCtrId FROM ProdJournalRoute WHERE  ProdId IN ({SqlInList(jobOrder)}) AND WrkCtrId = '{EscapeSqlLiteral(mach)}' AND DataAreaId = '{EscapeSqlLiteral(dataAreaId)}'");
             return result.ToArray();
         }
         public PRINOVIO2D365_ProdJournalRoute[] ReportMachines_getProdNone(string dataAreaId, string mach, string mPrint)
         {
-            var result = this.Query<PRINOVIO2D365_ProdJournalRoute>(@$"SELECT WrkCtrId FROM ProdJournalRoute WHERE  WrkCtrId IN ({mach}) AND WrkCtrId NOT IN ({mPrint}) AND DataAreaId = '{EscapeSqlLiteral(dataAreaId)}'");
+            var result = this.Query<PRINOVIO2D365_ProdJournalRoute>(@$"SELECT WrkCtrId FROM ProdJournalRoute WHERE  WrkCtrId IN ({SqlInList(mach)}) AND WrkCtrId NOT IN ({SqlInList(mPrint)}) AND DataAreaId = '{EscapeSqlLiteral(dataAreaId)}'");
             return result.ToArray();
         }
         public PRINOVIO2D365_ProdJournalRoute[] ReportMachines_getProdAfter(string dataAreaId, string jobOrder, string mach)
         {
-            var result = this.Query<PRINOVIO2D365_ProdJournalRoute>(@$"SELECT WrkCtrId,QtyGood FROM ProdJournalRoute WHERE  ProdId IN ({jobOrder}) AND WrkCtrId IN ({mach}) AND DataAreaId = '{EscapeSqlLiteral(dataAreaId)}'");
+            var result = this.Query<PRINOVIO2D365_ProdJournalRoute>(@$"SELECT WrkCtrId,QtyGood FROM ProdJournalRoute WHERE  ProdId IN ({SqlInList(jobOrder)}) AND WrkCtrId IN ({SqlInList(mach)}) AND DataAreaId = '{EscapeSqlLiteral(dataAreaId)}'");
             return result.ToArray();
         }
         public PRINOVIO2D365_ProdJournalRoute[] ReportMachines_getProdAfterNot(string dataAreaId, string afterMach, string aPrint)
         {
-            var result = this.Query<PRINOVIO2D365_ProdJournalRoute>(@$"SELECT WrkCtrId FROM ProdJournalRoute WHERE  WrkCtrId IN ({afterMach}) AND WrkCtrId NOT IN ({aPrint}) AND DataAreaId = '{EscapeSqlLiteral(dataAreaId)}'");
+            var result = this.Query<PRINOVIO2D365_ProdJournalRoute>(@$"SELECT WrkCtrId FROM ProdJournalRoute WHERE  WrkCtrId IN ({SqlInList(afterMach)}) AND WrkCtrId NOT IN ({SqlInList(aPrint)}) AND DataAreaId = '{EscapeSqlLiteral(dataAreaId)}'");
             return result.ToArray();
         }
 
         public PRINOVIO2D365_AfterPrintType[] ReportMachines_listProdAfterCutX(string dataAreaId, string jobOrder, string wrkctrId)
         {
-            var result = this.Query<PRINOVIO2D365_AfterPrintType>(@$"SELECT ProdId, WrkCtrId, QtyGood FROM ProdJournalRoute WHERE  ProdId IN ({jobOrder}) AND WrkCtrId = '{EscapeSqlLiteral(wrkctrId)}' AND DataAreaId = '{EscapeSqlLiteral(dataAreaId)}'");
+            var result = this.Query<PRINOVIO2D365_AfterPrintType>(@$"SELECT ProdId, WrkCtrId, QtyGood FROM ProdJournalRoute WHERE  ProdId IN ({SqlInList(jobOrder)}) AND WrkCtrId = '{EscapeSqlLiteral(wrkctrId)}' AND DataAreaId = '{EscapeSqlLiteral(dataAreaId)}'");
             return result.ToArray();
         }
 
 
         public PRINOVIO2D365_ProdJournalRoute[] GenReport_listProd(string dataAreaId, string jobOrder)
         {
-            var result = this.Query<PRINOVIO2D365_ProdJournalRoute>(@$"SELECT ProdId, WrkCtrId, QtyGood FROM ProdJournalRoute WHERE  ProdId IN ({jobOrder}) AND WrkCtrId = 'Xerox-2800' AND DataAreaId = '{EscapeSqlLiteral(dataAreaId)}'");
+            var result = this.Query<PRINOVIO2D365_ProdJournalRoute>(@$"SELECT ProdId, WrkCtrId, QtyGood FROM ProdJournalRoute WHERE  ProdId IN ({SqlInList(jobOrder)}) AND WrkCtrId = 'Xerox-2800' AND DataAreaId = '{EscapeSqlLiteral(dataAreaId)}'");
             return result.ToArray();
         }
 
@@ -387,7 +394,7 @@ namespace D365Library.Managers
             var result = this.Query<PRINOVIO2D365_SalesTable>(
                 $"SELECT SalesID FROM SalesLine WHERE SalesId = '{EscapeSqlLiteral(salesId)}' AND ItemId = '{EscapeSqlLiteral(itemId)}' AND DataAreaId = '{EscapeSqlLiteral(dataAreaId)}' ");
 
-            return result.FirstOrDefault().SalesID;
+            return result.FirstOrDefault()?.SalesID;
         }
 
         public void CreateSalesLine_Vallemex(string dataAreaId, string salesId, PRINOVIO2D365_AxdEntity_SalesLine[] salesLine)

@@ -30,7 +30,7 @@ namespace D365Library.Managers
 
             var d365Response = new D365Response<string>(response.result)
             {
-                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) == false,
+                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
                 Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
             };
 
@@ -53,7 +53,7 @@ namespace D365Library.Managers
 
             var d365Response = new D365Response<string>(response.result)
             {
-                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) == false,
+                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
                 Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
             };
 
@@ -76,7 +76,7 @@ namespace D365Library.Managers
 
             var d365Response = new D365Response<string>(response.result)
             {
-                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) == false,
+                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
                 Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
             };
 
@@ -89,7 +89,7 @@ namespace D365Library.Managers
 
             var d365Response = new D365Response<string>(response.result)
             {
-                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) == false,
+                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
                 Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
             };
 
@@ -102,7 +102,7 @@ namespace D365Library.Managers
 
             var d365Response = new D365Response<string>(response.result)
             {
-                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) == false,
+                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
                 Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
             };
 
@@ -121,7 +121,7 @@ namespace D365Library.Managers
 
             var d365Response = new D365Response<string>(response.result)
             {
-                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) == false,
+                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
                 Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
             };
 
@@ -134,7 +134,7 @@ namespace D365Library.Managers
 
             var d365Response = new D365Response<string[]>(response.result)
             {
-                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) == false,
+                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
                 Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
             };
 
@@ -150,7 +150,7 @@ namespace D365Library.Managers
 
             var d365Response = new D365Response<string[]>(response.result)
             {
-                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) == false,
+                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
                 Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
             };
 
@@ -163,7 +163,7 @@ namespace D365Library.Managers
 
             var d365Response = new D365Response<string[]>(response.result)
             {
-                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) == false,
+                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
                 Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
             };
 
@@ -179,7 +179,7 @@ namespace D365Library.Managers
 
             var d365Response = new D365Response<string[]>(response.result)
             {
-                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) == false,
+                IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
                 Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
             };
 

@@ -15,7 +15,7 @@ namespace D365Library.Models.Datawarehouse.Connectors
 
         public Go5VwLogisticsAddressCity Go5LogisticsAddressCity(string cityId,string countyId,string stateId)
         {
-            return _datawarehouseContext.Go5VwLogisticsAddressCities.FirstOrDefault(w => w.Name == cityId);
+            return _datawarehouseContext.Go5VwLogisticsAddressCities.FirstOrDefault(w => w.Name == cityId && w.Countyid == countyId && w.Stateid == stateId);
         }
 
         public Go5VwLogisticsAddressCounty Go5LogisticsAddressCounty(string countyId,string stateId)

@@ -32,7 +32,7 @@ namespace D365Library.Managers
                                                 @")
                                                 AND BOMVERSION.ACTIVE = 1 AND BOMVERSION.APPROVED = 1");
 
-            if (resultCheckFormula.Count != itemIds.Length)
+            if (itemIds.Except(resultCheckFormula.Select(s => s.ITEMID)).Any())
             {
                 StringBuilder stringBuilder = new StringBuilder();
                 stringBuilder.AppendLine("ไม่สามารถรวมงานได้ตรวจสอบข้อความด้านล่าง");

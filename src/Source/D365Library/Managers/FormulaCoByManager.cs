@@ -32,12 +32,13 @@ namespace D365Library.Managers
                                                 @")
                                                 AND BOMVERSION.ACTIVE = 1 AND BOMVERSION.APPROVED = 1");
 
-            if (itemIds.Except(resultCheckFormula.Select(s => s.ITEMID)).Any())
+            var missingItemIds = itemIds.Except(resultCheckFormula.Select(s => s.ITEMID)).ToList();
+            if (missingItemIds.Any())
             {
                 StringBuilder stringBuilder = new StringBuilder();
                 stringBuilder.AppendLine("ไม่สามารถรวมงานได้ตรวจสอบข้อความด้านล่าง");
                 stringBuilder.AppendLine("ไม่พบ Formula Co-Product สำหรับ Item ต่อไปนี้");
-                foreach (var item in itemIds.Except(resultCheckFormula.Select(s => s.ITEMID)))
+                foreach (var item in missingItemIds)
                 {
                     stringBuilder.AppendLine(item);
                 }

@@ -3,6 +3,10 @@ using D365.Models;
 using D365.Soap.PRINOVIO2D365ServiceGroup;
 using D365Library.Managers;
 using D365Library.Models;
+using D365Library.Models.Datawarehouse;
+using D365Library.Models.Datawarehouse.Connectors;
+using Microsoft.Data.Sqlite;
+using Microsoft.EntityFrameworkCore;
 using Xunit;
 
 namespace D365Library.Tests;
@@ -56,6 +60,22 @@ public class ServiceJobTests
         Assert.Equal(("12.5", "box", "Paper A4", "Paper"), (product.PRICE, product.UNITID, product.Description, product.ItemGroupId));
         Assert.Equal("[{\"n\":2}]", d365.RunStoredProcedureReturnStr("usmf", "SELECT COUNT(*) n FROM CUSTTABLE"));
         Assert.Equal("SELECT COUNT(*) n FROM CUSTTABLE", host.Request("RunStoredProcedureReturnStr").Parameters["StrExce"]);
+    }
+
+    [Fact]
+    public void CityIsLookedUpWithinItsCountyAndState()
+    {
+        using var connection = new SqliteConnection("Data Source=:memory:");
+        connection.Open();
+        using var command = connection.CreateCommand();
+        var columns = new[] { "CITYKEY", "COUNTRYREGIONID", "COUNTYID", "DESCRIPTION", "IBGECODE_BR", "MUNICIPALITYCODE_IT", "NAME", "STATEID", "CITYKANA_JP", "CITYCODE_IT" }.Select(c => c + " DEFAULT ''")
+            .Concat(new[] { "PROPERTIES_RU", "PARTITION", "RECID", "RECVERSION", "ADDRESSLEVEL_RU", "SETTLEMENTRECID", "CITYRECID" }.Select(c => c + " DEFAULT 0"));
+        command.CommandText = $"CREATE TABLE Vallemex_vwLogisticsAddressCity ({string.Join(",", columns)});"
+            + "INSERT INTO Vallemex_vwLogisticsAddressCity (NAME, COUNTYID, STATEID, RECID) VALUES ('Springfield','GREENE','MO',1),('Springfield','SANGAMON','IL',2)";
+        command.ExecuteNonQuery();
+        using var context = new DatawarehouseContext(new DbContextOptionsBuilder<DatawarehouseContext>().UseSqlite(connection).Options);
+
+        Assert.Equal(2, new DatawarehouseConnector(context).Go5LogisticsAddressCity("Springfield", "SANGAMON", "IL").Recid);
     }
 
     [Fact]

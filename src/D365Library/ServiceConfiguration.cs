@@ -67,11 +67,10 @@ namespace D365Library
             services.AddScoped<IWarehourseMgrServiceManager, Prinovio2D365ServiceManager>();
         }
 
-        private static T CreateSoapServiceClient<T>(IServiceProvider service, string serviceName)
+        private static T CreateSoapServiceClient<T>(IServiceProvider serviceProvider, string serviceName)
         {
-            var configuration = service.GetRequiredService<ClientConfiguration>();
-            var clientUriString = configuration.UriString;
-            var soapUriString = D365.Soap.SoapHelper.GetSoapServiceUriString(serviceName, clientUriString);
+            var configuration = serviceProvider.GetRequiredService<ClientConfiguration>();
+            var soapUriString = D365.Soap.SoapHelper.GetSoapServiceUriString(serviceName, configuration.UriString);
             if (configuration.SoapHttpsEnabled)
             {
                 soapUriString = soapUriString.Replace("http://", "https://");

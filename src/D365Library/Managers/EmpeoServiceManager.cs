@@ -28,13 +28,11 @@ namespace D365Library.Managers
                 List_Empeo = mapper.Map<Vallemex_clsEmpeoEmployeeList[]>(users)
             });
 
-            var d365Response = new D365Response<string>(response.result)
+            return new D365Response<string>(response.result)
             {
                 IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
-                Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
+                Logs = response.Infolog?.Entries?.Select(s => s.Message).ToArray()
             };
-
-            return d365Response;
         }
 
         public async Task<D365Response<string>> DisableUserAsync(string dataAreaId, string userId)
@@ -51,13 +49,11 @@ namespace D365Library.Managers
                 }
             });
 
-            var d365Response = new D365Response<string>(response.result)
+            return new D365Response<string>(response.result)
             {
                 IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
-                Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
+                Logs = response.Infolog?.Entries?.Select(s => s.Message).ToArray()
             };
-
-            return d365Response;
         }
 
         public async Task<D365Response<string>> EnableUserAsync(string dataAreaId, string userId)
@@ -74,39 +70,33 @@ namespace D365Library.Managers
                 }
             });
 
-            var d365Response = new D365Response<string>(response.result)
+            return new D365Response<string>(response.result)
             {
                 IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
-                Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
+                Logs = response.Infolog?.Entries?.Select(s => s.Message).ToArray()
             };
-
-            return d365Response;
         }
 
         public async Task<D365Response<string>> CreateDefaultDimensionAsync(CreateDefaultDimension request)
         {
             var response = await Client.CreateDefaultDimensionAsync(request);
 
-            var d365Response = new D365Response<string>(response.result)
+            return new D365Response<string>(response.result)
             {
                 IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
-                Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
+                Logs = response.Infolog?.Entries?.Select(s => s.Message).ToArray()
             };
-
-            return d365Response;
         }
 
         public async Task<D365Response<string>> CreateLedgerDimensionAsync(CreateLedgerDimension request)
         {
             var response = await Client.CreateLedgerDimensionAsync(request);
 
-            var d365Response = new D365Response<string>(response.result)
+            return new D365Response<string>(response.result)
             {
                 IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
-                Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
+                Logs = response.Infolog?.Entries?.Select(s => s.Message).ToArray()
             };
-
-            return d365Response;
         }
 
         public async Task<D365Response<string>> CreateLedgerAsync(List<D365Ledger> ledgers, string dataAreaId)
@@ -119,26 +109,22 @@ namespace D365Library.Managers
                 List_CreateLedgerList = mappedLedgers
             });
 
-            var d365Response = new D365Response<string>(response.result)
+            return new D365Response<string>(response.result)
             {
                 IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
-                Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
+                Logs = response.Infolog?.Entries?.Select(s => s.Message).ToArray()
             };
-
-            return d365Response;
         }
 
         public async Task<D365Response<string[]>> GetAccountStructureAsync(GetAccountStructure request)
         {
             var response = await Client.GetAccountStructureAsync(request);
 
-            var d365Response = new D365Response<string[]>(response.result)
+            return new D365Response<string[]>(response.result)
             {
                 IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
-                Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
+                Logs = response.Infolog?.Entries?.Select(s => s.Message).ToArray()
             };
-
-            return d365Response;
         }
 
         public async Task<D365Response<string[]>> GetAccountStructuresAsync(string dataAreaId)
@@ -148,26 +134,22 @@ namespace D365Library.Managers
                 dataAreaId = dataAreaId
             });
 
-            var d365Response = new D365Response<string[]>(response.result)
+            return new D365Response<string[]>(response.result)
             {
                 IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
-                Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
+                Logs = response.Infolog?.Entries?.Select(s => s.Message).ToArray()
             };
-
-            return d365Response;
         }
 
         public async Task<D365Response<string[]>> GetAllAccountStructureAsync(GetAllAccountStructure request)
         {
             var response = await Client.GetAllAccountStructureAsync(request);
 
-            var d365Response = new D365Response<string[]>(response.result)
+            return new D365Response<string[]>(response.result)
             {
                 IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
-                Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
+                Logs = response.Infolog?.Entries?.Select(s => s.Message).ToArray()
             };
-
-            return d365Response;
         }
 
         public async Task<D365Response<string[]>> GetJournalNamesAsync(string dataAreaId)
@@ -177,13 +159,11 @@ namespace D365Library.Managers
                 dataAreaId = dataAreaId
             });
 
-            var d365Response = new D365Response<string[]>(response.result)
+            return new D365Response<string[]>(response.result)
             {
                 IsSuccess = response.Infolog is null || response.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
-                Logs = response.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
+                Logs = response.Infolog?.Entries?.Select(s => s.Message).ToArray()
             };
-
-            return d365Response;
         }
     }
 }

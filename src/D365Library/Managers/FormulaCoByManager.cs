@@ -1,4 +1,3 @@
-using D365Library.Managers;
 using System;
 using System.Linq;
 using System.Text;
@@ -7,11 +6,11 @@ namespace D365Library.Managers
 {
     internal class FormulaCoByManager : IFormulaCobyManager
     {
-        private readonly Prinovio2D365ServiceManager prinoVio2D365Service;
+        private readonly Prinovio2D365ServiceManager prinovio2D365Service;
 
-        public FormulaCoByManager(Prinovio2D365ServiceManager prinoVio2D365Service)
+        public FormulaCoByManager(Prinovio2D365ServiceManager prinovio2D365Service)
         {
-            this.prinoVio2D365Service = prinoVio2D365Service;
+            this.prinovio2D365Service = prinovio2D365Service;
         }
 
         private static string EscapeSql(string value)
@@ -25,7 +24,7 @@ namespace D365Library.Managers
                 throw new ArgumentNullException(nameof(itemIds));
 
             message = null;
-            var resultCheckFormula = this.prinoVio2D365Service.Query<D365.Models.Prinovio2D365Bom2>(@"  SELECT	BOMVersion.ITEMID [MainItemId], PMFFORMULACOBY.ITEMID
+            var resultCheckFormula = this.prinovio2D365Service.Query<D365.Models.Prinovio2D365Bom2>(@"  SELECT	BOMVersion.ITEMID [MainItemId], PMFFORMULACOBY.ITEMID
                                                 FROM	PMFFORMULACOBY	INNER JOIN BOMVERSION ON PMFFORMULACOBY.DATAAREAID = BOMVERSION.DATAAREAID AND PMFFORMULACOBY.BOMVERSIONREFRECID = BOMVERSION.RECID
                                                 WHERE	PMFFORMULACOBY.DATAAREAID = '" + EscapeSql(dataAreaId) + @"' 
                                                 AND PMFFORMULACOBY.ITEMID IN (" + string.Join(",", itemIds.Select(s => "'" + EscapeSql(s) + "'")) +
@@ -46,20 +45,20 @@ namespace D365Library.Managers
                 return false;
             }
 
-            var countMainItemId = resultCheckFormula.GroupBy(b => b.MainItemId).ToList();
+            var mainItemGroups = resultCheckFormula.GroupBy(b => b.MainItemId).ToList();
 
-            if (countMainItemId.Count > 1)
+            if (mainItemGroups.Count > 1)
             {
                 StringBuilder stringBuilder = new StringBuilder();
                 stringBuilder.AppendLine("ไม่สามารถรวมงานได้ตรวจสอบข้อความด้านล่าง");
                 stringBuilder.AppendLine("พบงานมากกว่า 1 กลุ่ม");
 
-                foreach (var g in countMainItemId)
+                foreach (var group in mainItemGroups)
                 {
-                    stringBuilder.AppendLine("+" + g.Key);
-                    foreach (var i in g)
+                    stringBuilder.AppendLine("+" + group.Key);
+                    foreach (var coProduct in group)
                     {
-                        stringBuilder.AppendLine("|-" + i.ITEMID);
+                        stringBuilder.AppendLine("|-" + coProduct.ITEMID);
                     }
                     stringBuilder.AppendLine("+----");
                 }
@@ -67,17 +66,17 @@ namespace D365Library.Managers
                 message = stringBuilder.ToString();
 
             }
-            else if (countMainItemId.Count == 0)
+            else if (mainItemGroups.Count == 0)
             {
                 message = "ไม่สามารถรวมงานได้ ไม่พบ Formula Co-Product";
             }
 
-            return countMainItemId.Count == 1;
+            return mainItemGroups.Count == 1;
         }
 
         public string FindMainItem(string dataAreaId, string itemId)
         {
-            var resultCheckFormula = this.prinoVio2D365Service.Query<D365.Models.Prinovio2D365Bom2>(@"  SELECT	BOMVersion.ITEMID
+            var resultCheckFormula = this.prinovio2D365Service.Query<D365.Models.Prinovio2D365Bom2>(@"  SELECT	BOMVersion.ITEMID
                                                 FROM	PMFFORMULACOBY	INNER JOIN BOMVERSION ON PMFFORMULACOBY.DATAAREAID = BOMVERSION.DATAAREAID AND PMFFORMULACOBY.BOMVERSIONREFRECID = BOMVERSION.RECID
                                                 WHERE	PMFFORMULACOBY.DATAAREAID = '" + EscapeSql(dataAreaId) + @"' 
                                                 AND PMFFORMULACOBY.ITEMID = '" + EscapeSql(itemId) + @"'
@@ -88,7 +87,7 @@ namespace D365Library.Managers
 
         public void UpdateProdCoBy(string dataAreaId, string prodId, string[] itemId, int[] qty)
         {
-            this.prinoVio2D365Service.UpdateProdCoBy(dataAreaId, prodId, itemId, qty);
+            this.prinovio2D365Service.UpdateProdCoBy(dataAreaId, prodId, itemId, qty);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace D365Library.Managers
         string UpdatePurchLine(string dataAreaId, string purchId, PRINOVIO2D365_PurchLine[] listPurchLine);
         string UpdatePurchLine_AllDefaultDimension(string dataAreaId, string purchId, PRINOVIO2D365_PurchLine[] listPurchLine);
         string UpdateVerifyProduction(string dataAreaId, Vallemex_SVcls_ProdTable[] productionList);
-        string PostPurchReceiptNow(string dataAreaId, string purchId, string packId, System.DateTime documentDate, PRINOVIO2D365_PurchLine[] listPurchLine);
+        string PostPurchReceiptNow(string dataAreaId, string purchId, string packId, DateTime documentDate, PRINOVIO2D365_PurchLine[] listPurchLine);
         ApiResponse<D365ServiceOperationData> UpdateCustomer(string custAccount, string dataAreaId, Vallemex_SVcls_CustTable[] listCustTable);
     }
 }

@@ -8,7 +8,7 @@ namespace D365Library.Managers
 
         string AddUsers(string dataAreaId, params D365User[] users);
 
-        string InactiveUser(string dataAreaId, string userId, System.DateTime dateEffective);
+        string InactiveUser(string dataAreaId, string userId, DateTime dateEffective);
 
         string DisableUser(string dataAreaId, string userId, string employeeNo = null, string email = null);
 

@@ -12,38 +12,38 @@ namespace D365Library.Managers
 
         public string CreateMovementInventory(string dataAreaId, Vallemex_SVcls_InventJournalTable[] journalTables, Vallemex_SVcls_InventJournalTrans[] journalTrans, NoYes isPost = NoYes.Yes)
         {
-            var journalId = this.Client.CreateMovementInventory(new CreateMovementInventory()
+            var result = this.Client.CreateMovementInventory(new CreateMovementInventory()
             {
                 dataAreaId = dataAreaId,
                 List_JournalTable = journalTables,
                 List_JournalTrans = journalTrans,
                 IsPost = isPost
             });
-            return journalId.result;
+            return result.result;
         }
         public string CreateJournalBOM(string dataAreaId, Vallemex_SVcls_InventJournalTable[] journalTables, Vallemex_SVcls_InventJournalTrans[] journalTrans, NoYes isPost = NoYes.Yes)
         {
-            var journalId = this.Client.CreateJournalBOM(new CreateJournalBOM()
+            var result = this.Client.CreateJournalBOM(new CreateJournalBOM()
             {
                 DataareaId = dataAreaId,
                 List_Table = journalTables,
                 List_Line = journalTrans,
                 IsPost = isPost
             });
-            return journalId.result;
+            return result.result;
         }
 
 
 
         public string findOrCreateInventDimId_DefaultItem(string dataAreaId, string itemId, Vallemex_SVcls_InventDim[] inventDims)
         {
-            var inventDimId = this.Client.findOrCreateInventDimId_DefaultItem(new findOrCreateInventDimId_DefaultItem()
+            var result = this.Client.findOrCreateInventDimId_DefaultItem(new findOrCreateInventDimId_DefaultItem()
             {
                 DataareaId = dataAreaId,
                 _ItemId = itemId,
                 _ListInventDim = inventDims,
             });
-            return inventDimId.result;
+            return result.result;
         }
     }
 }

@@ -476,8 +476,8 @@ namespace D365Library.Managers
                                 ,PRODJOURNALTABLE.CREATEDBY createdBy
                                 ,PRODJOURNALTABLE.CREATEDDATETIME createdDateTime
                         FROM PRODJOURNALTABLE
-                        WHERE PRODJOURNALTABLE.DATAAREAID = '" + SqlLiteral(dataAreaId) + @"'
-                        AND PRODJOURNALTABLE.PRODID = '" + SqlLiteral(prodId) + @"'
+                        WHERE PRODJOURNALTABLE.DATAAREAID = '" + EscapeSqlLiteral(dataAreaId) + @"'
+                        AND PRODJOURNALTABLE.PRODID = '" + EscapeSqlLiteral(prodId) + @"'
                         AND PRODJOURNALTABLE.JOURNALTYPE = 0
                         ORDER BY PRODJOURNALTABLE.JOURNALID";
 
@@ -824,7 +824,7 @@ namespace D365Library.Managers
                                 ,CUSTINVOICEJOUR.CREATEDDATETIME
                                 ,CUSTINVOICEJOUR.DATAAREAID
                         FROM CUSTINVOICEJOUR
-                        WHERE CUSTINVOICEJOUR.DATAAREAID = '" + SqlLiteral(dataAreaId) + @"'"
+                        WHERE CUSTINVOICEJOUR.DATAAREAID = '" + EscapeSqlLiteral(dataAreaId) + @"'"
                         + InvoiceDateCondition(dateStart, dateEnd, dateCreateStart, dateCreateEnd) + @"
                         ORDER BY CUSTINVOICEJOUR.INVOICEDATE, CUSTINVOICEJOUR.INVOICEID";
 
@@ -901,8 +901,8 @@ namespace D365Library.Managers
                                 ,CUSTINVOICETRANS.CURRENCYCODE
                                 ,CUSTINVOICETRANS.DATAAREAID
                         FROM CUSTINVOICETRANS
-                        WHERE CUSTINVOICETRANS.DATAAREAID = '" + SqlLiteral(dataAreaId) + @"'
-                        AND CUSTINVOICETRANS.INVOICEID = '" + SqlLiteral(invoiceId) + @"'
+                        WHERE CUSTINVOICETRANS.DATAAREAID = '" + EscapeSqlLiteral(dataAreaId) + @"'
+                        AND CUSTINVOICETRANS.INVOICEID = '" + EscapeSqlLiteral(invoiceId) + @"'
                         ORDER BY CUSTINVOICETRANS.LINENUM";
 
             return JArray.FromObject(this.Query<JObject>(sql));
@@ -983,11 +983,11 @@ namespace D365Library.Managers
             var conditions = new List<string>();
             if (!string.IsNullOrEmpty(dataAreaId))
             {
-                conditions.Add("INVENTTABLE.DATAAREAID = '" + SqlLiteral(dataAreaId) + "'");
+                conditions.Add("INVENTTABLE.DATAAREAID = '" + EscapeSqlLiteral(dataAreaId) + "'");
             }
             if (!string.IsNullOrEmpty(itemNumber))
             {
-                conditions.Add("INVENTTABLE.ITEMID = '" + SqlLiteral(itemNumber) + "'");
+                conditions.Add("INVENTTABLE.ITEMID = '" + EscapeSqlLiteral(itemNumber) + "'");
             }
             if (conditions.Count > 0)
             {
@@ -1007,8 +1007,8 @@ namespace D365Library.Managers
         {
             var sql = @"SELECT CUSTTABLE.CREDITMAX CreditMax
                         FROM CUSTTABLE
-                        WHERE CUSTTABLE.DATAAREAID = '" + SqlLiteral(dataAreaId) + @"'
-                        AND CUSTTABLE.ACCOUNTNUM = '" + SqlLiteral(custId) + "'";
+                        WHERE CUSTTABLE.DATAAREAID = '" + EscapeSqlLiteral(dataAreaId) + @"'
+                        AND CUSTTABLE.ACCOUNTNUM = '" + EscapeSqlLiteral(custId) + "'";
 
             return this.Query<GetCreditMax>(sql);
         }
@@ -1023,7 +1023,7 @@ namespace D365Library.Managers
             if (!string.IsNullOrEmpty(dataAreaId))
             {
                 sql += @"
-                        WHERE PRODTABLE.DATAAREAID = '" + SqlLiteral(dataAreaId) + "'";
+                        WHERE PRODTABLE.DATAAREAID = '" + EscapeSqlLiteral(dataAreaId) + "'";
             }
             sql += @"
                         ORDER BY PRODTABLE.PRODID";
@@ -1079,7 +1079,7 @@ namespace D365Library.Managers
         /// </summary>
         public List<TaxInvoice> GetTaxInvoices(string dataAreaId, DateTime dateStart, DateTime dateEnd, DateTime? dateCreateStart = null, DateTime? dateCreateEnd = null)
         {
-            var invoiceCondition = @"CUSTINVOICEJOUR.DATAAREAID = '" + SqlLiteral(dataAreaId) + @"'"
+            var invoiceCondition = @"CUSTINVOICEJOUR.DATAAREAID = '" + EscapeSqlLiteral(dataAreaId) + @"'"
                 + InvoiceDateCondition(dateStart, dateEnd, dateCreateStart, dateCreateEnd);
 
             var sql = @"SELECT CUSTINVOICEJOUR.INVOICEACCOUNT

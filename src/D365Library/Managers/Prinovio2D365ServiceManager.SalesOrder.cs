@@ -34,12 +34,12 @@ namespace D365Library.Managers
 					response?.result,
 					response?.Infolog,
 					data,
-					false,
-					false),
+					allowAcknowledgement: false,
+					allowMultipleIds: false),
 				GetResultReference = data => data.Result
 			};
 
-			return operationExecutor.Execute(definition, request, ServiceOptions<D365.Soap.PRINOVIO2D365ServiceGroup.PostPackingSlip>(), dataAreaId, "");
+			return operationExecutor.Execute(definition, request, ServiceOptions<D365.Soap.PRINOVIO2D365ServiceGroup.PostPackingSlip>(), dataAreaId);
 		}
 
 		private void InitializeSalesOrder(ICreateSalesOrderTransport transport, CreateSalesOrderOptions options)

@@ -264,7 +264,7 @@ namespace D365Library.Managers
 
         public decimal GetWorkCenterHourPrice(string dataAreaId, string categoryId)
         {
-            return (decimal)Client.GetWorkCenterHourPrice(new GetWorkCenterHourPrice
+            return Client.GetWorkCenterHourPrice(new GetWorkCenterHourPrice
             {
                 dataAreaId = dataAreaId,
                 categoryId = categoryId
@@ -359,7 +359,7 @@ namespace D365Library.Managers
 
         public decimal GetRecIdProdLossDigital(string dataAreaId, decimal prodjournalRouteId)
         {
-            return (decimal)Client.GetRecIdProdLossDigital(new GetRecIdProdLossDigital
+            return Client.GetRecIdProdLossDigital(new GetRecIdProdLossDigital
             {
                 dataAreaId = dataAreaId,
                 prodjournalRouteId = Convert.ToInt64(prodjournalRouteId)
@@ -625,14 +625,14 @@ namespace D365Library.Managers
 from SALESLINE SL
 join DimensionAttributeValueSetItem DAVSI on DAVSI.DimensionAttributeValueSet = SL.DEFAULTDIMENSION
 join DimensionAttributeValue DAV on DAV.RECID = DAVSI.DIMENSIONATTRIBUTEVALUE
-join DimensionAttribute DA on DA.recid = DAV.DIMENSIONATTRIBUTE and DA.NAME = '{SqlLiteral(attribute)}'
-where SL.DataAreaId = '{SqlLiteral(dataAreaId)}' AND SL.SalesId = '{SqlLiteral(salesId)}' AND ItemId = '{SqlLiteral(itemId)}'")
+join DimensionAttribute DA on DA.recid = DAV.DIMENSIONATTRIBUTE and DA.NAME = '{EscapeSqlLiteral(attribute)}'
+where SL.DataAreaId = '{EscapeSqlLiteral(dataAreaId)}' AND SL.SalesId = '{EscapeSqlLiteral(salesId)}' AND ItemId = '{EscapeSqlLiteral(itemId)}'")
                 .FirstOrDefault();
         }
 
         private PRINOVIO2D365_BOM GetBomName(string dataAreaId, string itemId)
         {
-            return Query<PRINOVIO2D365_BOM>($@"SELECT ITEMGROUPID, ProductName [ITEMNAME] FROM INVENTTABLEEXPANDED WHERE DataAreaId = '{SqlLiteral(dataAreaId)}' AND ItemId = '{SqlLiteral(itemId)}'").FirstOrDefault();
+            return Query<PRINOVIO2D365_BOM>($@"SELECT ITEMGROUPID, ProductName [ITEMNAME] FROM INVENTTABLEEXPANDED WHERE DataAreaId = '{EscapeSqlLiteral(dataAreaId)}' AND ItemId = '{EscapeSqlLiteral(itemId)}'").FirstOrDefault();
         }
 
         private PRINOVIO2D365_BOM[] FixBomName(string dataAreaId, PRINOVIO2D365_BOM[] boms)
@@ -654,7 +654,7 @@ where SL.DataAreaId = '{SqlLiteral(dataAreaId)}' AND SL.SalesId = '{SqlLiteral(s
         {
             return Query<ItemInventDim>($@"SELECT TOP 1 ITEMID, id.INVENTDIMID, INVENTDIMIDDEFAULT, id.INVENTSITEID, id.INVENTLOCATIONID
 FROM [INVENTITEMSALESSETUP] iiss INNER JOIN INVENTDIM id ON iiss.INVENTDIMIDDEFAULT = id.INVENTDIMID AND iiss.DATAAREAID = id.DATAAREAID
-WHERE iiss.DATAAREAID = '{SqlLiteral(dataAreaId)}' AND ITEMID = '{SqlLiteral(itemId)}' AND iiss.INVENTDIMIDDEFAULT <> 'AllBlank'");
+WHERE iiss.DATAAREAID = '{EscapeSqlLiteral(dataAreaId)}' AND ITEMID = '{EscapeSqlLiteral(itemId)}' AND iiss.INVENTDIMIDDEFAULT <> 'AllBlank'");
         }
 
         #region CoProduct

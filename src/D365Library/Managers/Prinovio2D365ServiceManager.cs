@@ -15,11 +15,6 @@ namespace D365Library.Managers
 {
     internal partial class Prinovio2D365ServiceManager : SoapManagerBase<PRINOVIO2D365Service, PRINOVIO2D365ServiceClient>, IPrinovio2D365ServiceManager, IPrinovioWebServiceManager, ITOneOnlineServiceManager, IWarehourseMgrServiceManager, ITOneAppServiceManager, IFormulaCobyManager, ISwslConnectServiceManager, IPurchOrderServiceManager, IToolsManager
     {
-        private static string SqlLiteral(string value)
-        {
-            return value?.Replace("'", "''");
-        }
-
         public List<CustomerCompanyResponse> GetCustomerCompanyResponses(string dataAreaId, string customerCode)
         {
             var sql = @"SELECT [RESPONSIBILITYID] Responsibility
@@ -30,7 +25,7 @@ namespace D365Library.Managers
                                         ,[ACCOUNT_CUSTOM] AccountRelation
                                 FROM [SMMRESPONSIBILITIESEMPLTABLE] s INNER JOIN HCMWORKER w ON s.WORKER = w.RECID
 		                                                                  INNER JOIN CUSTTABLE c ON s.REFRECID = c.RECID
-                                WHERE s.DATAAREAID = '" + SqlLiteral(dataAreaId) + @"' AND c.ACCOUNTNUM = '" + SqlLiteral(customerCode) + @"'";
+                                WHERE s.DATAAREAID = '" + EscapeSqlLiteral(dataAreaId) + @"' AND c.ACCOUNTNUM = '" + EscapeSqlLiteral(customerCode) + @"'";
 
             return this.Query<CustomerCompanyResponse>(sql);
         }
@@ -279,8 +274,8 @@ namespace D365Library.Managers
                                            FROM CUSTINVOICEJOUR
                                            JOIN BPC_ARReceiptLines ON CUSTINVOICEJOUR.INVOICEID = BPC_ARReceiptLines.INVOICENO
                                            AND BPC_ARReceiptLines.DATAAREAID = CUSTINVOICEJOUR.DATAAREAID
-                                           WHERE CUSTINVOICEJOUR.INVOICEID = '" + SqlLiteral(invoiceId) + @"'
-                                           AND CUSTINVOICEJOUR.DATAAREAID = '" + SqlLiteral(dataAreaId) + "'";
+                                           WHERE CUSTINVOICEJOUR.INVOICEID = '" + EscapeSqlLiteral(invoiceId) + @"'
+                                           AND CUSTINVOICEJOUR.DATAAREAID = '" + EscapeSqlLiteral(dataAreaId) + "'";
 
             return this.Query<DocumentInfo>(sql).FirstOrDefault();
         }
@@ -300,8 +295,8 @@ namespace D365Library.Managers
                                             left join CustPackingSlipJour on CustPackingSlipJour.PACKINGSLIPID = InventTrans.PackingSlipId and CustPackingSlipJour.DATAAREAID = InventTrans.DATAAREAID
                                             left JOIN BPC_ARReceiptLines ON InventTrans.InvoiceId = BPC_ARReceiptLines.INVOICENO and InventTrans.InvoiceId <> '' and BPC_ARReceiptLines.DATAAREAID = InventTrans.DATAAREAID
                                             left join CUSTINVOICEJOUR on CUSTINVOICEJOUR.invoiceid = InventTrans.InvoiceId and InventTrans.InvoiceId <> '' and CUSTINVOICEJOUR.DATAAREAID = InventTrans.DATAAREAID
-                                            where InventTrans.ReferenceId = '" + SqlLiteral(salesId) + @"'
-                                            and InventTrans.DATAAREAID = '" + SqlLiteral(dataAreaId) + @"'
+                                            where InventTrans.ReferenceId = '" + EscapeSqlLiteral(salesId) + @"'
+                                            and InventTrans.DATAAREAID = '" + EscapeSqlLiteral(dataAreaId) + @"'
                                             and (CustPackingSlipJour.InternalPackingSlipId like ('%.1%') or CustPackingSlipJour.PACKINGSLIPID IS NULL)
                                             and (InventTrans.PackingSlipId <> '')
                                             group by InventTrans.ReferenceId,

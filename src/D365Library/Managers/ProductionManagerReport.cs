@@ -13,19 +13,19 @@ namespace D365Library.Managers
 
         public string CreateReportAsFinish(string dataAreaId, Vallemex_SVcls_ProdJournalTable[] prodJournalTable, Vallemex_SVcls_ProdJournalProd[] prodJournalProd, NoYes isPost = NoYes.Yes)
         {
-            var journalId = this.Client.CreateReportAsFinish(new CreateReportAsFinish()
+            var result = this.Client.CreateReportAsFinish(new CreateReportAsFinish()
             {
                 dataAreaId = dataAreaId,
                 List_JournalTable = prodJournalTable,
                 List_JournalTrans = prodJournalProd,
                 IsPost = isPost
             });
-            return journalId.result;
+            return result.result;
         }
 
         public string CreatePickingList(string dataAreaId, Vallemex_SVcls_ProdJournalTable[] prodJournalTable, Vallemex_SVcls_ProdJournalBom[] prodJournalBom, NoYes isPost = NoYes.Yes, string _userApprove = "")
         {
-            var journalId = this.Client.CreatePickingList(new CreatePickingList()
+            var result = this.Client.CreatePickingList(new CreatePickingList()
             {
                 dataAreaId = dataAreaId,
                 List_JournalTable = prodJournalTable,
@@ -33,32 +33,32 @@ namespace D365Library.Managers
                 IsPost = isPost,
                 _userApprove = _userApprove
             });
-            return journalId.result;
+            return result.result;
         }
 
 
-        public string CreateRouteCard(string dataAreaId, Vallemex_SVcls_ProdJournalTable[] prodJournalTable, PRINOVIO2D365_ProdJournalRoute[] prodJournalRoute, NoYes _isPost = NoYes.Yes)
+        public string CreateRouteCard(string dataAreaId, Vallemex_SVcls_ProdJournalTable[] prodJournalTable, PRINOVIO2D365_ProdJournalRoute[] prodJournalRoute, NoYes isPost = NoYes.Yes)
         {
-            var journalId = this.Client.CreateRouteCard(new CreateRouteCard()
+            var result = this.Client.CreateRouteCard(new CreateRouteCard()
             {
                 _dataAreaId = dataAreaId,
                 _listProdJournalTable = prodJournalTable,
                 _listProdJournalRoute = prodJournalRoute,
-                _isPost = _isPost
+                _isPost = isPost
             });
-            return journalId.result;
+            return result.result;
         }
 
-        public string CreateJobCard(string dataAreaId, Vallemex_SVcls_ProdJournalTable[] prodJournalTable, PRINOVIO2D365_ProdJournalRoute[] prodJournalRoute, NoYes _isPost = NoYes.Yes)
+        public string CreateJobCard(string dataAreaId, Vallemex_SVcls_ProdJournalTable[] prodJournalTable, PRINOVIO2D365_ProdJournalRoute[] prodJournalRoute, NoYes isPost = NoYes.Yes)
         {
-            var journalId = this.Client.CreateJobCard(new CreateJobCard()
+            var result = this.Client.CreateJobCard(new CreateJobCard()
             {
                 _dataAreaId = dataAreaId,
                 _listProdJournalTable = prodJournalTable,
                 _listProdJournalRoute = prodJournalRoute,
-                _isPost = _isPost
+                _isPost = isPost
             });
-            return journalId.result;
+            return result.result;
         }
     }
 }

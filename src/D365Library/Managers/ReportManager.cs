@@ -1,4 +1,3 @@
-using D365Library.Managers;
 using System.Threading.Tasks;
 
 namespace D365Library.Managers
@@ -17,8 +16,8 @@ namespace D365Library.Managers
         {
             var menuItem = "1";
             var billNo = prinovio2D365ServiceManager.GetARBillFromInvoiceId(invoiceId, dataAreaId);
-            var imgByte = await globalToolsServiceManager.RunReportExecutionServiceAsync(dataAreaId, "Vallemex_BillReportWithPayInSlip", "BillReportWithPayInSlipNewWHT",
-                new System.Collections.Generic.Dictionary<string, string>
+            return await globalToolsServiceManager.RunReportExecutionServiceAsync(dataAreaId, "Vallemex_BillReportWithPayInSlip", "BillReportWithPayInSlipNewWHT",
+                new Dictionary<string, string>
                 {
                     ["AX_PartitionKey"] = "initial",
                     ["AX_CompanyName"] = dataAreaId,
@@ -27,7 +26,6 @@ namespace D365Library.Managers
                     ["BillNo"] = billNo,
                     ["MenuItem"] = menuItem,
                 }, "PDF", false);
-            return imgByte;
         }
     }
 }

@@ -26,8 +26,7 @@ namespace D365Library.Managers
         /// </summary>
         private SoapManagerBase(ClientConfiguration clientConfiguration, string serviceName, AutoMapper.IMapper mapper)
         {
-            var uriString = clientConfiguration.UriString;
-            var wsdlAddress = SoapHelper.GetSoapServiceUriString(serviceName, uriString);
+            var wsdlAddress = SoapHelper.GetSoapServiceUriString(serviceName, clientConfiguration.UriString);
 
             if (clientConfiguration.SoapHttpsEnabled)
             {
@@ -65,7 +64,7 @@ namespace D365Library.Managers
             get
             {
                 OperationContext.Current = null;
-                OperationContext.Current = new OperationContext((IContextChannel)((ClientBase<TChannel>)client).InnerChannel);
+                OperationContext.Current = new OperationContext(client.InnerChannel);
                 var httpRequestProperty = new HttpRequestMessageProperty();
                 httpRequestProperty.Headers["Authorization"] = OAuthHelper.GetAuthenticationHeader(this.clientConfiguration, true);
                 OperationContext.Current.OutgoingMessageProperties[HttpRequestMessageProperty.Name] = httpRequestProperty;
@@ -96,7 +95,6 @@ namespace D365Library.Managers
             cancellationToken.Register(delegate ()
             {
                 Client.Abort();
-                return;
             });
         }
     }

@@ -44,7 +44,7 @@ namespace D365Library.Managers
 			.result;
 		}
 
-		public string InactiveUser(string dataAreaId, string userId, System.DateTime dateEffective)
+		public string InactiveUser(string dataAreaId, string userId, DateTime dateEffective)
 		{
 			return Client.EndDateEmployee(new EndDateEmployee
 			{

@@ -163,13 +163,13 @@ namespace D365Library.Managers
                 var loadReportResponse = await reportExecService.LoadReportAsync(tHeader, reportName, null);
                 var eHeader = loadReportResponse.ExecutionHeader;
 
-                var parameterSets = parameterSet.Select(s => new ParameterValue()
+                var parameterValues = parameterSet.Select(s => new ParameterValue()
                 {
                     Name = s.Key,
                     Value = s.Value
                 }).ToArray();
 
-                await reportExecService.SetExecutionParametersAsync(eHeader, tHeader, parameterSets, "en-us");
+                await reportExecService.SetExecutionParametersAsync(eHeader, tHeader, parameterValues, "en-us");
 
                 var res = await reportExecService.RenderAsync(new RenderRequest(eHeader, tHeader, format, devInfo));
 

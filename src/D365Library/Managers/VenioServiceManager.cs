@@ -51,12 +51,11 @@ namespace D365Library.Managers
                 DataareaId = dataAreaId
 
             });
-            var response = new D365Response<string>(res.result)
+            return new D365Response<string>(res.result)
             {
-                IsSuccess = res.Infolog != null ? res.Infolog?.Entries?.Any(a => a.Type == InfologType.Error) != true : true,
+                IsSuccess = res.Infolog is null || res.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
                 Logs = res.Infolog?.Entries?.Select(s => s.Message).ToArray()
             };
-            return response;
         }
         public async Task<List<D365CostType>> GetCostTypesAsync(string dataAreaId)
         {
@@ -82,12 +81,11 @@ namespace D365Library.Managers
                 _TrvExpNumber = expenseId
             };
             var res = await Client.SubmitTrvExpenseAsync(req);
-            var response = new D365Response<string>(res.result)
+            return new D365Response<string>(res.result)
             {
-                IsSuccess = res.Infolog != null ? res.Infolog?.Entries?.Any(a => a.Type == InfologType.Error) != true : true,
-                Logs = res.Infolog?.Entries?.Select(s => s.Message)?.ToArray()
+                IsSuccess = res.Infolog is null || res.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
+                Logs = res.Infolog?.Entries?.Select(s => s.Message).ToArray()
             };
-            return response;
         }
 
         #endregion
@@ -110,12 +108,11 @@ namespace D365Library.Managers
                 }).ToArray()
             };
             var res = await Client.TrvExpAttachFileAsync(req);
-            var response = new D365Response<string>(res.result)
+            return new D365Response<string>(res.result)
             {
-                IsSuccess = res.Infolog != null ? res.Infolog?.Entries?.Any(a => a.Type == InfologType.Error) != true : true,
+                IsSuccess = res.Infolog is null || res.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
                 Logs = res.Infolog?.Entries?.Select(s => s.Message).ToArray()
             };
-            return response;
         }
         public D365Response<string> AttachExpenseFile(string expenseId, List<D365ExpenseFile> expenseFiles, string dataAreaId)
         {
@@ -132,12 +129,11 @@ namespace D365Library.Managers
                 }).ToArray()
             };
             var res = Client.TrvExpAttachFile(req);
-            var response = new D365Response<string>(res.result)
+            return new D365Response<string>(res.result)
             {
-                IsSuccess = res.Infolog != null ? res.Infolog?.Entries?.Any(a => a.Type == InfologType.Error) != true : true,
+                IsSuccess = res.Infolog is null || res.Infolog.Entries?.Any(a => a.Type == InfologType.Error) != true,
                 Logs = res.Infolog?.Entries?.Select(s => s.Message).ToArray()
             };
-            return response;
         }
         #endregion
         #endregion

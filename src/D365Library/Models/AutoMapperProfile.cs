@@ -16,7 +16,7 @@ namespace D365Library.Models
                 .ForMember(d => d.NAME, o => o.MapFrom(s => s.Name))
                 .ForMember(d => d.title, o => o.MapFrom(s => s.Title));
 
-            CreateMap<D365DepartmentExpense, D365.Soap.PRINOVIO2D365ServiceGroup.Vallemex_clsListEmpExpense>()
+            CreateMap<D365DepartmentExpense, Vallemex_clsListEmpExpense>()
                 .ForMember(d => d.Brn, o => o.MapFrom(s => s.BranchCode))
                 .ForMember(d => d.BrnName, o => o.MapFrom(s => s.BranchName))
                 .ForMember(d => d.Code, o => o.MapFrom(s => s.ExpenseCode))

@@ -21,7 +21,7 @@ namespace D365.Data.EfCore
         /// </summary>
         public static IServiceCollection AddD365Tracking(this IServiceCollection services, IConfiguration configuration)
         {
-            var options = configuration.GetSection("D365Tracking").Get<D365TrackingOptions>() ?? new D365TrackingOptions();
+            var options = configuration.GetSection(D365TrackingOptions.SectionName).Get<D365TrackingOptions>() ?? new D365TrackingOptions();
             if (!options.Enabled)
             {
                 return services;
@@ -69,8 +69,8 @@ namespace D365.Data.EfCore
             {
                 throw new ArgumentException("Tracking ApplicationName (max 128) and Environment (max 64) are required.", nameof(options));
             }
-            var builder = new SqlConnectionStringBuilder(connectionString);
-            if (string.IsNullOrWhiteSpace(builder.DataSource) || string.IsNullOrWhiteSpace(builder.InitialCatalog))
+            var connectionStringBuilder = new SqlConnectionStringBuilder(connectionString);
+            if (string.IsNullOrWhiteSpace(connectionStringBuilder.DataSource) || string.IsNullOrWhiteSpace(connectionStringBuilder.InitialCatalog))
             {
                 throw new ArgumentException("Tracking connection must specify both Server and Database.", nameof(connectionString));
             }

@@ -188,5 +188,5 @@ public sealed partial class D365StandInServer : IDisposable
         Envelope(null, $"<s:Fault><faultcode>s:Client</faultcode><faultstring xml:lang=\"en-US\">{Esc(message)}</faultstring>{detail}</s:Fault>");
 
     static string Child(XElement e, string localName) =>
-        e?.Elements().FirstOrDefault(c => c.Name.LocalName == localName) is XElement c && !IsNil(c) ? c.Value : null;
+        e?.Elements().FirstOrDefault(c => c.Name.LocalName == localName) is XElement child && !IsNil(child) ? child.Value : null;
 }

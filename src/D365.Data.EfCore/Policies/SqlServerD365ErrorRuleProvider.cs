@@ -32,20 +32,20 @@ namespace D365.Data.EfCore.Policies
             var rules = context.ErrorRules.AsNoTracking()
                 .Where(x => x.Enabled && x.ApplicationName == options.ApplicationName && x.Environment == options.Environment && (x.Operation == operation || x.Operation == "*"))
                 .OrderBy(x => x.Priority).ThenBy(x => x.Id).ToArray();
-            foreach (var d in rules)
+            foreach (var rule in rules)
             {
                 var setting = new D365ErrorRuleSettings
                 {
-                    Id = d.Id,
-                    ApplicationName = d.ApplicationName,
-                    Environment = d.Environment,
-                    Operation = d.Operation,
-                    MatchType = d.MatchType,
-                    Pattern = d.Pattern,
-                    ErrorCode = d.ErrorCode,
-                    Description = d.Description,
-                    Priority = d.Priority,
-                    UpdatedAtUtc = DateTime.SpecifyKind(d.UpdatedAtUtc, DateTimeKind.Utc)
+                    Id = rule.Id,
+                    ApplicationName = rule.ApplicationName,
+                    Environment = rule.Environment,
+                    Operation = rule.Operation,
+                    MatchType = rule.MatchType,
+                    Pattern = rule.Pattern,
+                    ErrorCode = rule.ErrorCode,
+                    Description = rule.Description,
+                    Priority = rule.Priority,
+                    UpdatedAtUtc = DateTime.SpecifyKind(rule.UpdatedAtUtc, DateTimeKind.Utc)
                 };
                 if (setting.Matches(operation, message))
                 {

@@ -38,7 +38,7 @@ namespace D365.Data.EfCore.Tracking
             var operation = context.Operations.Find(value.CorrelationId);
             if (operation is null)
             {
-                operation = new Models.D365Operation
+                operation = new D365Operation
                 {
                     Id = value.CorrelationId,
                     ApplicationName = options.ApplicationName,
@@ -47,7 +47,7 @@ namespace D365.Data.EfCore.Tracking
                     DataAreaId = value.DataAreaId,
                     User = value.User,
                     StartedAtUtc = value.Timestamp,
-                    Status = "Processing"
+                    Status = D365OperationStatuses.Processing
                 };
                 context.Operations.Add(operation);
             }
@@ -60,7 +60,7 @@ namespace D365.Data.EfCore.Tracking
                 var attempt = context.Attempts.Find(value.CorrelationId, value.Attempt);
                 if (attempt is null)
                 {
-                    attempt = new Models.D365OperationAttempt
+                    attempt = new D365OperationAttempt
                     {
                         OperationId = value.CorrelationId,
                         AttemptNumber = value.Attempt,
@@ -71,13 +71,13 @@ namespace D365.Data.EfCore.Tracking
 
                 if (value.Kind == D365OperationEventKind.AttemptStarted)
                 {
-                    attempt.Status = "Processing";
-                    operation.Status = "Processing";
+                    attempt.Status = D365OperationStatuses.Processing;
+                    operation.Status = D365OperationStatuses.Processing;
                     operation.NextAttemptAtUtc = null;
                 }
                 else
                 {
-                    attempt.Status = value.Success ? "Succeeded" : "Failed";
+                    attempt.Status = value.Success ? D365OperationStatuses.Succeeded : D365OperationStatuses.Failed;
                     attempt.CompletedAtUtc = value.Timestamp;
                     attempt.ErrorCode = value.ErrorCode;
                     attempt.Message = value.Message;
@@ -92,17 +92,17 @@ namespace D365.Data.EfCore.Tracking
 
             if (value.Kind == D365OperationEventKind.RetryScheduled)
             {
-                operation.Status = "RetryScheduled";
+                operation.Status = D365OperationStatuses.RetryScheduled;
                 operation.NextAttemptAtUtc = value.NextAttemptAtUtc;
             }
 
             if (value.Kind == D365OperationEventKind.Completed)
             {
                 operation.Status = value.Success
-                    ? "Succeeded"
+                    ? D365OperationStatuses.Succeeded
                     : value.OutcomeUnknown
-                        ? "NeedsReview"
-                        : "Failed";
+                        ? D365OperationStatuses.NeedsReview
+                        : D365OperationStatuses.Failed;
                 operation.ResultReference = value.ResultReference;
                 operation.CompletedAtUtc = value.Timestamp;
                 operation.NextAttemptAtUtc = null;

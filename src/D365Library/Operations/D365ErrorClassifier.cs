@@ -28,13 +28,13 @@ namespace D365Library.Operations
 
         private static int ExceptionCode(List<Exception> chain)
         {
-            foreach(var current in chain){if(current is SecurityAccessDeniedException)return 1202;if(current is UnauthorizedAccessException||current is AuthenticationException||current is MessageSecurityException)return 1201;if(current is HttpRequestException request){if(request.StatusCode==HttpStatusCode.Unauthorized)return 1201;if(request.StatusCode==HttpStatusCode.Forbidden)return 1202;}if(current is System.Net.WebException webException&&webException.Response is HttpWebResponse response){if(response.StatusCode==HttpStatusCode.Unauthorized)return 1201;if(response.StatusCode==HttpStatusCode.Forbidden)return 1202;}if((current is TimeoutException)||(current is System.Net.WebException timeoutException&&timeoutException.Status==WebExceptionStatus.Timeout))return 1301;}
+            foreach(var current in chain){if(current is SecurityAccessDeniedException)return 1202;if(current is UnauthorizedAccessException||current is AuthenticationException||current is MessageSecurityException)return 1201;if(current is HttpRequestException httpException){if(httpException.StatusCode==HttpStatusCode.Unauthorized)return 1201;if(httpException.StatusCode==HttpStatusCode.Forbidden)return 1202;}if(current is WebException webException&&webException.Response is HttpWebResponse response){if(response.StatusCode==HttpStatusCode.Unauthorized)return 1201;if(response.StatusCode==HttpStatusCode.Forbidden)return 1202;}if((current is TimeoutException)||(current is WebException timeoutException&&timeoutException.Status==WebExceptionStatus.Timeout))return 1301;}
             if(chain.Any(x=>x is FaultException))return 1501;
-            if(chain.Any(x=>x is CommunicationException||x is HttpRequestException||x is System.Net.WebException))return 1302;
+            if(chain.Any(x=>x is CommunicationException||x is HttpRequestException||x is WebException))return 1302;
             return 1999;
         }
 
-        public static int StatusCode(int code)=>code==0?200:code==1001?400:code==1002?422:code==1201?401:code==1202?403:code==1301?504:code==1302?503:500;
+        public static int StatusCode(int code)=>(int)(code==0?HttpStatusCode.OK:code==1001?HttpStatusCode.BadRequest:code==1002?HttpStatusCode.UnprocessableEntity:code==1201?HttpStatusCode.Unauthorized:code==1202?HttpStatusCode.Forbidden:code==1301?HttpStatusCode.GatewayTimeout:code==1302?HttpStatusCode.ServiceUnavailable:HttpStatusCode.InternalServerError);
         private static string Message(int code)=>code is 1101 or 1102?"D365 could not complete the operation because of a SQL error.":code==1201?"D365 authentication failed.":code==1202?"D365 access was denied.":code==1301?"D365 timed out; verify the operation outcome before retrying.":code==1302?"D365 connection failed; verify the operation outcome before retrying.":code==1501?"D365 returned a SOAP fault.":"An unexpected error occurred while calling D365.";
     }
 }

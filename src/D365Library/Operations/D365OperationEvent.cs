@@ -1,10 +1,4 @@
-using D365.Soap.PRINOVIO2D365ServiceGroup;
 using System;
-using System.Net.Http;
-using System.Security.Authentication;
-using System.ServiceModel;
-using System.ServiceModel.Channels;
-using System.ServiceModel.Security;
 
 namespace D365Library.Operations
 {

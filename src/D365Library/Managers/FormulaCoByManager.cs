@@ -13,11 +13,6 @@ namespace D365Library.Managers
             this.prinovio2D365Service = prinovio2D365Service;
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value?.Replace("'", "''");
-        }
-
         public bool CanCombine(string dataAreaId, string[] itemIds, out string message)
         {
             if (itemIds == null || !itemIds.Any())
@@ -26,8 +21,8 @@ namespace D365Library.Managers
             message = null;
             var resultCheckFormula = this.prinovio2D365Service.Query<D365.Models.Prinovio2D365Bom2>(@"  SELECT	BOMVersion.ITEMID [MainItemId], PMFFORMULACOBY.ITEMID
                                                 FROM	PMFFORMULACOBY	INNER JOIN BOMVERSION ON PMFFORMULACOBY.DATAAREAID = BOMVERSION.DATAAREAID AND PMFFORMULACOBY.BOMVERSIONREFRECID = BOMVERSION.RECID
-                                                WHERE	PMFFORMULACOBY.DATAAREAID = '" + EscapeSql(dataAreaId) + @"' 
-                                                AND PMFFORMULACOBY.ITEMID IN (" + string.Join(",", itemIds.Select(s => "'" + EscapeSql(s) + "'")) +
+                                                WHERE	PMFFORMULACOBY.DATAAREAID = '" + Prinovio2D365ServiceManager.EscapeSqlLiteral(dataAreaId) + @"' 
+                                                AND PMFFORMULACOBY.ITEMID IN (" + string.Join(",", itemIds.Select(s => "'" + Prinovio2D365ServiceManager.EscapeSqlLiteral(s) + "'")) +
                                                 @")
                                                 AND BOMVERSION.ACTIVE = 1 AND BOMVERSION.APPROVED = 1");
 
@@ -78,8 +73,8 @@ namespace D365Library.Managers
         {
             var resultCheckFormula = this.prinovio2D365Service.Query<D365.Models.Prinovio2D365Bom2>(@"  SELECT	BOMVersion.ITEMID
                                                 FROM	PMFFORMULACOBY	INNER JOIN BOMVERSION ON PMFFORMULACOBY.DATAAREAID = BOMVERSION.DATAAREAID AND PMFFORMULACOBY.BOMVERSIONREFRECID = BOMVERSION.RECID
-                                                WHERE	PMFFORMULACOBY.DATAAREAID = '" + EscapeSql(dataAreaId) + @"' 
-                                                AND PMFFORMULACOBY.ITEMID = '" + EscapeSql(itemId) + @"'
+                                                WHERE	PMFFORMULACOBY.DATAAREAID = '" + Prinovio2D365ServiceManager.EscapeSqlLiteral(dataAreaId) + @"' 
+                                                AND PMFFORMULACOBY.ITEMID = '" + Prinovio2D365ServiceManager.EscapeSqlLiteral(itemId) + @"'
                                                 AND BOMVERSION.ACTIVE = 1 AND BOMVERSION.APPROVED = 1");
             return resultCheckFormula.FirstOrDefault()?.ITEMID;
 

@@ -12,7 +12,7 @@ namespace D365Library.Managers
 
     internal partial class Prinovio2D365ServiceManager : SoapManagerBase<PRINOVIO2D365Service, PRINOVIO2D365ServiceClient>, IPrinovio2D365ServiceManager, IPrinovioWebServiceManager, ITOneOnlineServiceManager, IWarehourseMgrServiceManager, ITOneAppServiceManager, IFormulaCobyManager, ISwslConnectServiceManager, IPurchOrderServiceManager, IToolsManager
     {
-        private static string EscapeSqlLiteral(string value) => value?.Replace("'", "''");
+        internal static string EscapeSqlLiteral(string value) => value?.Replace("'", "''");
 
         // Callers hand the list as SQL literals ('P-100','P-101'); each value is unquoted and quoted again, escaped.
         private static string SqlInList(string values)
